@@ -1,0 +1,7 @@
+namespace BravaTor.DTO
+{
+    public class ActivationKeyContext
+    {
+        public string ActivationKey { get; set; }
+    }
+}
