@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# The start command: bash run.sh <part> [args]
+# Starts the stand-in(s) that part needs on 127.0.0.1, runs that part's example, then stops what it started.
+set -e
+cd "$(dirname "$0")"
+part="$1"; shift || true
+export MONO_IOMAP=all
+dotnet build Project.sln -v q -nologo >/dev/null
+servers=stubs/Servers/bin/Debug/net48/Servers.exe
+example=examples/bin/Debug/net48/Examples.exe
+pids=()
+stop() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; }
+trap stop EXIT
+case "$part" in
+  amplifier)
+    port="${1:-50000}"
+    mono "$servers" amplifier "$port" & pids+=($!)
+    sleep 1
+    xvfb-run -a mono "$example" amplifier 127.0.0.1 "$port"
+    sleep 1 ;;
+  *)
+    echo "usage: bash run.sh <amplifier> [args]" >&2; exit 2 ;;
+esac

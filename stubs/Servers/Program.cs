@@ -1,0 +1,26 @@
+// Stand-in: one program for the servers the parts talk to (the amplifier of 002, and later the online
+// services of 001 and the licence server of 006), on 127.0.0.1 only.
+// Usage: Servers.exe <amplifier|...> <port>
+using System;
+
+namespace Stubs.Servers
+{
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: Servers.exe <amplifier> <port>");
+                return 2;
+            }
+            int port = int.Parse(args[1]);
+            switch (args[0])
+            {
+                case "amplifier": Amplifier.Run(port); return 0;
+            }
+            Console.Error.WriteLine("unknown server: " + args[0]);
+            return 2;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# The test command: installs what is missing, builds the solution, runs the tests under Mono and Xvfb.
+set -e
+cd "$(dirname "$0")"
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb
+fi
+export MONO_IOMAP=all
+dotnet build Project.sln
+xvfb-run -a dotnet test tests/Tests.csproj --no-build
