@@ -373,7 +373,7 @@ namespace BravaTor
         };
       }
 
-      SerialNumber thisSerialNumber = LicenseManagerFactory.GetSerialNumberInstance<HddSerialNumberUniqueKeyGenerator>()
+      DTO.SerialNumber thisSerialNumber = LicenseManagerFactory.GetSerialNumberInstance<HddSerialNumberUniqueKeyGenerator>()
                                                             .GenerateSerialNumber(response.Data.productKey);
       if (thisSerialNumber == null || string.IsNullOrEmpty(thisSerialNumber.SerialNumberKey.Trim()))
       {
@@ -436,7 +436,7 @@ namespace BravaTor
         };
       }
 
-      SerialNumber thisSerialNumber = LicenseManagerFactory.GetSerialNumberInstance<HddSerialNumberUniqueKeyGenerator>()
+      DTO.SerialNumber thisSerialNumber = LicenseManagerFactory.GetSerialNumberInstance<HddSerialNumberUniqueKeyGenerator>()
                                                             .GenerateSerialNumber(response.Data.productKey);
       if (thisSerialNumber == null || string.IsNullOrEmpty(thisSerialNumber.SerialNumberKey.Trim()))
       {

@@ -1,3 +1,4 @@
+using System.Configuration;
 using BravaTor.Interfaces;
 
 namespace BravaTor
@@ -10,10 +11,10 @@ namespace BravaTor
     /// <summary>
     /// Resolves the url for online activations
     /// </summary>
-    /// <returns>Url for online activations</returns>
+    /// <returns>Url for online activations: the appSetting "BravaTor.OnlineActivationUrl" where it is given</returns>
     public string Resolve()
     {
-      return "https://test.services.licensing.example/api";
+      return ConfigurationManager.AppSettings["BravaTor.OnlineActivationUrl"] ?? "https://test.services.licensing.example/api";
     }
   }
 }

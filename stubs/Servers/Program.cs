@@ -11,13 +11,14 @@ namespace Stubs.Servers
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: Servers.exe <amplifier> <port>");
+                Console.Error.WriteLine("usage: Servers.exe <amplifier|licence> <port>");
                 return 2;
             }
             int port = int.Parse(args[1]);
             switch (args[0])
             {
                 case "amplifier": Amplifier.Run(port); return 0;
+                case "licence": Licence.Run(port); return 0;
             }
             Console.Error.WriteLine("unknown server: " + args[0]);
             return 2;
