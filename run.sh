@@ -18,6 +18,11 @@ case "$part" in
     sleep 1
     xvfb-run -a mono "$example" amplifier 127.0.0.1 "$port"
     sleep 1 ;;
+  licensing)
+    port=50200   # the port of BravaTor.OnlineActivationUrl in examples/App.config
+    mono "$servers" licence "$port" & pids+=($!)
+    sleep 1
+    xvfb-run -a mono "$example" licensing "$@" ;;
   *)
-    echo "usage: bash run.sh <amplifier> [args]" >&2; exit 2 ;;
+    echo "usage: bash run.sh <amplifier|licensing> [args]" >&2; exit 2 ;;
 esac

@@ -14,8 +14,9 @@ namespace Examples
             switch (part)
             {
                 case "amplifier": return Amplifier.Run(rest);
+                case "licensing": return Licensing.Run(rest);
             }
-            Console.Error.WriteLine("usage: Examples.exe <amplifier> [args]");
+            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing> [args]");
             return 2;
         }
     }
