@@ -23,6 +23,10 @@ case "$part" in
     mono "$servers" licence "$port" & pids+=($!)
     sleep 1
     xvfb-run -a mono "$example" licensing "$@" ;;
+  richedit)
+    mkdir -p stubs/user32/bin
+    gcc -shared -fPIC -o stubs/user32/bin/libuser32.so stubs/user32/user32.c -l:libgdiplus.so.0
+    xvfb-run -a mono "$example" richedit ;;
   *)
-    echo "usage: bash run.sh <amplifier|licensing> [args]" >&2; exit 2 ;;
+    echo "usage: bash run.sh <amplifier|licensing|richedit> [args]" >&2; exit 2 ;;
 esac

@@ -15,8 +15,9 @@ namespace Examples
             {
                 case "amplifier": return Amplifier.Run(rest);
                 case "licensing": return Licensing.Run(rest);
+                case "richedit": return RichEdit.Run(rest);
             }
-            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing> [args]");
+            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing|richedit> [args]");
             return 2;
         }
     }

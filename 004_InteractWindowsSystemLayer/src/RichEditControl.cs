@@ -82,12 +82,12 @@ namespace Interact.Windows.SystemLayer
             // The values read here are replaced right after, so only the cleared indent and offset
             // reach the control.
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_GETPARAFORMAT, new IntPtr(0), ref paraFormat);
-            paraFormat.dwMask = NativeStructs.enum_PARAFORMAT.PFM_OFFSETINDENT | NativeStructs.enum_PARAFORMAT.PFM_OFFSET;
+            paraFormat.dwMask = NativeStructs.enum_PARAFORMAT.PFM_STARTINDENT | NativeStructs.enum_PARAFORMAT.PFM_OFFSET;
             paraFormat.dxOffset = 0;
             paraFormat.dxStartIndent = 0;
 
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_SETPARAFORMAT, new IntPtr(0), ref paraFormat);
-            paraFormat.dwMask = NativeStructs.enum_PARAFORMAT.PFM_OFFSETINDENT | NativeStructs.enum_PARAFORMAT.PFM_OFFSET;
+            paraFormat.dwMask = NativeStructs.enum_PARAFORMAT.PFM_STARTINDENT | NativeStructs.enum_PARAFORMAT.PFM_OFFSET;
             // With the indents set to zero, the pixel X of the first character shows where text
             // now starts. That position becomes the hanging offset.
             Point pt = rtb.GetPositionFromCharIndex(0);
@@ -129,6 +129,7 @@ namespace Interact.Windows.SystemLayer
             // Both script bits are put in the mask, so the set call also clears the other script
             // effect. Superscript and subscript cannot both be on.
             charFormat.dwMask |= NativeStructs.enum_CHARFORMAT2.CFM_SUPERSCRIPT | NativeStructs.enum_CHARFORMAT2.CFM_SUBSCRIPT;
+            charFormat.dwEffects &= ~NativeStructs.enum_CHARFORMAT2.CFE_SUBSCRIPT;
             charFormat.dwEffects |= NativeStructs.enum_CHARFORMAT2.CFE_SUPERSCRIPT;
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_SETCHARFORMAT, new IntPtr(1), ref charFormat);
         }
@@ -143,6 +144,7 @@ namespace Interact.Windows.SystemLayer
             charFormat.cbSize = (UInt32)Marshal.SizeOf(charFormat);
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_GETCHARFORMAT, new IntPtr(1), ref charFormat);
             charFormat.dwMask |= NativeStructs.enum_CHARFORMAT2.CFM_SUPERSCRIPT | NativeStructs.enum_CHARFORMAT2.CFM_SUBSCRIPT;
+            charFormat.dwEffects &= ~NativeStructs.enum_CHARFORMAT2.CFE_SUPERSCRIPT;
             charFormat.dwEffects |= NativeStructs.enum_CHARFORMAT2.CFE_SUBSCRIPT;
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_SETCHARFORMAT, new IntPtr(1), ref charFormat);
         }
@@ -713,12 +715,11 @@ namespace Interact.Windows.SystemLayer
             paraFormat.cbSize = (UInt32)Marshal.SizeOf(paraFormat);
 
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_GETPARAFORMAT, new IntPtr(0), ref paraFormat);
-            // The list starts with room for cTabCount entries, but every element of rgxTabs is
-            // added, including unused slots.
+            // Only the first cTabCount elements of rgxTabs are tab stops; the other slots are unused.
             List<int> tabs = new List<int>(
                 unchecked((int)paraFormat.cTabCount));
-            foreach (var v in paraFormat.rgxTabs)
-                tabs.Add(v);
+            for (int i = 0; i < paraFormat.cTabCount; i++)
+                tabs.Add(paraFormat.rgxTabs[i]);
             return tabs;
         }
 
@@ -813,12 +814,13 @@ namespace Interact.Windows.SystemLayer
 
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_GETCHARFORMAT, new IntPtr(1), ref charFormat);
 
-            // Hidden is always in the mask, but it is only ever turned on. Passing false keeps the
-            // state that was read.
+            // Hidden is always in the mask, so passing false shows the text again.
             charFormat.dwMask |= NativeStructs.enum_CHARFORMAT2.CFM_HIDDEN;
 
             if (hide)
                 charFormat.dwEffects |= NativeStructs.enum_CHARFORMAT2.CFE_HIDDEN;
+            else
+                charFormat.dwEffects &= ~NativeStructs.enum_CHARFORMAT2.CFE_HIDDEN;
 
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_SETCHARFORMAT, new IntPtr(1), ref charFormat);
         }
@@ -843,12 +845,13 @@ namespace Interact.Windows.SystemLayer
 
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_GETCHARFORMAT, new IntPtr(1), ref charFormat);
 
-            // Link is always in the mask but only ever turned on. Passing false keeps the state
-            // that was read.
+            // Link is always in the mask, so passing false removes the link.
             charFormat.dwMask |= NativeStructs.enum_CHARFORMAT2.CFM_LINK;
 
             if (link)
                 charFormat.dwEffects |= NativeStructs.enum_CHARFORMAT2.CFE_LINK;
+            else
+                charFormat.dwEffects &= ~NativeStructs.enum_CHARFORMAT2.CFE_LINK;
 
             SafeNativeMethods.SendMessage(rtb.Handle, RichEditCore.EM_SETCHARFORMAT, new IntPtr(1), ref charFormat);
         }
