@@ -27,6 +27,8 @@ case "$part" in
     mkdir -p stubs/user32/bin
     gcc -shared -fPIC -o stubs/user32/bin/libuser32.so stubs/user32/user32.c -l:libgdiplus.so.0
     xvfb-run -a mono "$example" richedit ;;
+  mathml)
+    xvfb-run -a mono "$example" mathml "$@" ;;
   *)
-    echo "usage: bash run.sh <amplifier|licensing|richedit> [args]" >&2; exit 2 ;;
+    echo "usage: bash run.sh <amplifier|licensing|richedit|mathml> [args]" >&2; exit 2 ;;
 esac

@@ -16,8 +16,9 @@ namespace Examples
                 case "amplifier": return Amplifier.Run(rest);
                 case "licensing": return Licensing.Run(rest);
                 case "richedit": return RichEdit.Run(rest);
+                case "mathml": return MathML.Run(rest);
             }
-            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing|richedit> [args]");
+            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing|richedit|mathml> [args]");
             return 2;
         }
     }

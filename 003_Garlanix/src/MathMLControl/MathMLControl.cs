@@ -16,10 +16,8 @@ using System.Runtime.InteropServices;
 using System.Collections;
 using Garlanix.Shared.UI;
 using Garlanix.ToolbarLib;
-using Garlanix.Shared.Xml;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using Garlanix.Shared.UI.Framework.Undo;
 
 namespace MathMLControl
 {
@@ -830,6 +828,10 @@ namespace MathMLControl
 	public class MC_ScrollEventArgs : EventArgs
 	{
 		private Rectangle m_VisibleRectangle;
+		protected internal MC_ScrollEventArgs(Rectangle visibleRectangle)
+		{
+			m_VisibleRectangle = visibleRectangle;
+		}
 		public Rectangle VisibleRectangle
 		{
 			get
@@ -1131,11 +1133,11 @@ namespace MathMLControl
 		/// Stays null when the resource is missing or cannot be loaded as an assembly. Callers see
 		/// null, not an exception.
 		/// </summary>
-		public  System.Reflection.Assembly a = null;
+		public  System.Reflection.Assembly ASSEMBLY = null;
 		
 		/// <summary>
 		/// Loads an assembly from the bytes of the embedded resource "MathMLControl.a" and keeps it
-		/// in a. Runs once per AppDomain.
+		/// in ASSEMBLY. Runs once per AppDomain.
 		/// </summary>
 		private AS() 
 		{ 
@@ -1152,7 +1154,7 @@ namespace MathMLControl
 				{
 					buffer = new byte[file.Length];
 					file.Read(buffer,0,(int)file.Length);
-					a = System.Reflection.Assembly.Load(buffer);
+					ASSEMBLY = System.Reflection.Assembly.Load(buffer);
 				}
 			}
 			catch(Exception)

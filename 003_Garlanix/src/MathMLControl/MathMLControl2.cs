@@ -14,6 +14,7 @@ using Microsoft.Win32;
 
 using Garlanix.ToolbarLib;
 using Garlanix.Shared.UI.MathMLControl;
+using ToolBar = Garlanix.ToolbarLib.ToolBar;
 
 
 namespace MathMLControl
@@ -122,7 +123,7 @@ namespace MathMLControl
 		/// Snapshot of the layout just after the master XML is deserialised, taken in design mode.
 		/// Save_ToolbarConfig_To_Designer writes only what differs from it.
 		/// </summary>
-		private CTBC m_TBC_Default = new Garlanix.ToolbarLib.CTBC();
+		private CTBC m_TBC_Default = new CTBC();
 		/// <summary>
 		/// Defaults to web, so OnLoad builds a toolbar unless MC_Toolbar is set to none.
 		/// </summary>
@@ -6326,7 +6327,7 @@ namespace MathMLControl
 			int _pos_s = 0;
 			int _pos_e = 0;
 
-			Garlanix.Shared.UI.MathMLControl.enum_SelectionState _selState = Garlanix.Shared.UI.MathMLControl.enum_SelectionState.None;
+			enum_SelectionState _selState = enum_SelectionState.None;
 										
 			CContent _cnt = null;
 
@@ -6445,10 +6446,10 @@ namespace MathMLControl
 				switch (_selectionstate)
 				{
 					case ((int)enum_SelectionState.None):
-						_selState = Garlanix.Shared.UI.MathMLControl.enum_SelectionState.None;
+						_selState = enum_SelectionState.None;
 						break;
 					case ((int)enum_SelectionState.Sequence) :
-						_selState = Garlanix.Shared.UI.MathMLControl.enum_SelectionState.Sequence;
+						_selState = enum_SelectionState.Sequence;
 						if(_nSelSE != null)
 						{
 							_nEnd = _nSelSE;
@@ -6459,7 +6460,7 @@ namespace MathMLControl
 						}
 						break;
 					case ((int)enum_SelectionState.MultiLine) :
-						_selState = Garlanix.Shared.UI.MathMLControl.enum_SelectionState.MultiLine;
+						_selState = enum_SelectionState.MultiLine;
 						if(_nSelSE != null)
 						{
 							_nEnd = _nSelSE;
@@ -6470,7 +6471,7 @@ namespace MathMLControl
 						}
 						break;
 					default :
-						_selState = Garlanix.Shared.UI.MathMLControl.enum_SelectionState.None;
+						_selState = enum_SelectionState.None;
 						break;
 				}
                 

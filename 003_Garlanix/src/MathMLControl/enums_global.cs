@@ -222,4 +222,35 @@ namespace MathMLControl
 		Sequence,
 		MultiLine
 	}
+
+	/// <summary>
+	/// Operators and identifiers by their MathML entity names, which the members carry unchanged.
+	/// </summary>
+	public enum enum_Entities
+	{
+		plusmn,
+		times,
+		divide,
+		ne,
+		le,
+		ge,
+		equiv,
+		approx,
+		infin,
+		part,
+		nabla,
+		isin,
+		notin,
+		cap,
+		cup,
+		sub,
+		sup,
+		forall,
+		exist,
+		rarr,
+		larr,
+		harr,
+		sum,
+		prod
+	}
 }

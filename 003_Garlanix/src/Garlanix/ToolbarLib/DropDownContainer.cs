@@ -36,6 +36,17 @@ namespace Garlanix.ToolbarLib
 
 		public void ShowFloating()
 		{
+			// Without user32 (Mono off Windows) the panel is shown as a child of the form, at the
+			// screen position it was given.
+			if(Environment.OSVersion.Platform != PlatformID.Win32NT)
+			{
+				Form form = DropDownHandler.DropDownButton.FindForm();
+				Location = form.PointToClient(Location);
+				form.Controls.Add(this);
+				BringToFront();
+				Visible = true;
+				return;
+			}
 			// A window handle must exist before it can be reparented and shown through the Win32
 			// calls below.
 			if (Handle == IntPtr.Zero) CreateControl();
@@ -49,6 +60,8 @@ namespace Garlanix.ToolbarLib
 			get
 			{
 				CreateParams cp = base.CreateParams;
+				if(Environment.OSVersion.Platform != PlatformID.Win32NT)
+					return cp;
 				// Adds the extended window style 0x80 to the base style bits; the value is set
 				// directly rather than through a named constant.
 				cp.ExStyle |= 0x00000080;

@@ -10,7 +10,6 @@ using System.ComponentModel.Design.Serialization;
 using System.Timers;
 using Stream = System.IO.Stream;
 
-using Garlanix.Model;
 using Garlanix.ToolbarLib;
 using Garlanix.Shared.UI;
 using Garlanix.Shared;

@@ -21,7 +21,30 @@ namespace Garlanix.ToolbarLib
     /// </summary>
     internal enum ToolbarDisplayStyle
     {
-        Standard = 0,
+        DockableToolBar = 0,
         DropDownBar = 1,
+    }
+
+    internal class ToolBarItemEventArgs : EventArgs
+    {
+        private ButtonItem m_Item;
+
+        public ToolBarItemEventArgs(ButtonItem item)
+        {
+            m_Item = item;
+        }
+
+        public ButtonItem Item
+        {
+            get { return m_Item; }
+        }
+    }
+
+    internal class SubItemEventArgs : EventArgs
+    {
+    }
+
+    internal class SubItemEndEditingEventArgs : EventArgs
+    {
     }
 }

@@ -89,6 +89,27 @@ namespace Garlanix.ToolbarLib
 		
 		public bool DoLayout_Enabled = true;
 
+		public ToolBar()
+		{
+			m_ButtonItemCollection = new ButtonItemCollection();
+			m_OuterVisible = true;
+			m_DesignTimeVisible = true;
+			m_FixedWidth = -1;
+			m_Prefered_DockLine = -1;
+			m_ToolTip = new ToolTip();
+			m_Text = "";
+			m_ShowAnchor = true;
+			m_AllowAddRemoveButtons = true;
+			m_DrawGradient = true;
+			m_ButtonRows = 1;
+			m_AnkerWidth = 8;
+			m_AddButtonsWidth = 12;
+			m_Padding = 2;
+			m_BeginGroupWidth = 6;
+			m_CaptionHeight = 15;
+			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
+		}
+
 		protected override void OnLoad(EventArgs e)
 		{
 			m_LoadComplete = true;
@@ -1329,6 +1350,7 @@ namespace Garlanix.ToolbarLib
 				b = (ButtonItem)e.Control;
 				if(b != null)
 				{
+					b.ToolBar = this;
 					b.Activate += new EventHandler(button_Activate);
 					if(Renderer != null)
 						b.BackColor = Renderer.BackColor;

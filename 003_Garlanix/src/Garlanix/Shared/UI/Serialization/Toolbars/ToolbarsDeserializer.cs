@@ -33,7 +33,7 @@ namespace Garlanix.Shared.UI.Serialization.Toolbars
         public int     Index;
 		public int     ImageIndex;
 		public Padding Padding;
-		public string  Tooltip;
+		public string  Tooltip = "";
 		public bool    BeginGroup;
 		public Command Command;
 		public object  Tag;
@@ -171,11 +171,16 @@ namespace Garlanix.Shared.UI.Serialization.Toolbars
 								imageSize.Width                          = GetAttributeInt(xmlNode, "imgWidth");
 								imageSize.Height                         = GetAttributeInt(xmlNode, "imgHeight");
 								imageList.ImageSize                      = imageSize;
-								// The resource stored under the toolbar name must be an
-								// ImageListStreamer. Anything else throws and ends the whole
-								// parse.
-								System.Windows.Forms.ImageListStreamer imageListStreamer = (System.Windows.Forms.ImageListStreamer)imgHash[toolbar.Name];
-                                imageList.ImageStream = imageListStreamer;
+								// The resource stored under the toolbar name must be a bitmap
+								// strip of ImageSize cells or an ImageListStreamer. Anything else
+								// throws and ends the whole parse.
+								if(imgHash[toolbar.Name] is System.Drawing.Bitmap)
+									imageList.Images.AddStrip((System.Drawing.Bitmap)imgHash[toolbar.Name]);
+								else
+								{
+									System.Windows.Forms.ImageListStreamer imageListStreamer = (System.Windows.Forms.ImageListStreamer)imgHash[toolbar.Name];
+									imageList.ImageStream = imageListStreamer;
+								}
 								toolbar.ImageList = imageList;
 							}
 
