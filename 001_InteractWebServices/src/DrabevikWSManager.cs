@@ -98,5 +98,28 @@ namespace Interact.WebServices
             // Null means either a failed call or no groups.
             return result;
         }
+
+        /// <summary>
+        /// Looks the account up by username and queues the e-mail that sends its password. False
+        /// when the account is unknown or a call fails.
+        /// </summary>
+        public bool SendForgottenPassword(string username)
+        {
+            bool sent = false;
+            bool sentSpecified = false;
+            try
+            {
+                DrabeVik.PasswordRetrievalResult retrieval = ws.RetrieveForgottenPassword(username, null, false);
+                if (retrieval != null)
+                {
+                    ws.SubmitPasswordRetrievalEmailToTaskQueue(retrieval, out sent, out sentSpecified);
+                }
+            }
+            catch (Exception e)
+            {
+                System.Diagnostics.Trace.WriteLine(e.ToString());
+            }
+            return sent && sentSpecified;
+        }
     }
 }

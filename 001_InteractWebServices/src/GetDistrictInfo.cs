@@ -112,7 +112,7 @@ namespace Interact.WebServices
                 cs.State = this.cmbStates.Text;
                 cs.Save();
 
-                string stateAbbrev = Helpers.GetStatesAbbreviation(this.cmbStates.Text);
+                string stateAbbrev = Lorvator.Utility.Helpers.GetStatesAbbreviation(this.cmbStates.Text);
                 GlobalDataManager.UpdateSelectedState(this.cmbStates.Text, stateAbbrev, new Guid(this.cmbStates.SelectedValue.ToString()));
 
                 // Setting OK is how the ShowDialog caller learns that a district was chosen. Every

@@ -37,7 +37,7 @@ namespace Interact.WebServices
                     // proxy.
                     onlineWS.CookieContainer = new CookieContainer();
                     // The test host replaces whatever default Url the generated proxy carries.
-                    if (Helpers.UseTestEnvironment())
+                    if (Lorvator.Utility.Helpers.UseTestEnvironment())
                         onlineWS.Url = "http://203.0.113.12/mmws/";
 
                     onlineWS.Timeout = 4000;

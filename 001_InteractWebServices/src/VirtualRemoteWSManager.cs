@@ -45,7 +45,7 @@ namespace Interact.WebServices
                 ws.CookieContainer = new CookieContainer();
                 
                 // For testing step in web
-                if(Helpers.UseTestEnvironment())
+                if(Lorvator.Utility.Helpers.UseTestEnvironment())
                 {
                     // Outside the test environment the proxy keeps its generated default URL.
                     ws.Url = "http://test-server.example/LorvatorOnlineWS/v1_0/VirtualRemote.asmx";

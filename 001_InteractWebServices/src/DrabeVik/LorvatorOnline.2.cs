@@ -583,5 +583,12 @@ namespace Interact.WebServices.DrabeVik {
             this.InvokeAsync("ClearWebServicesCache", new object[] {
                         clearOptions}, this.ClearWebServicesCacheOperationCompleted, userState);
         }
+        
+        private void OnClearWebServicesCacheOperationCompleted(object arg) {
+            if ((this.ClearWebServicesCacheCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ClearWebServicesCacheCompleted(this, new ClearWebServicesCacheCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

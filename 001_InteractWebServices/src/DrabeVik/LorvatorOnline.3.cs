@@ -7,37 +7,21 @@ namespace Interact.WebServices.DrabeVik
 
 
     public partial class LorvatorOnline : SoapHttpClientProtocol {
-        /// <summary>
-        /// There is one callback field per operation. Each is built by its matching ...Async method
-        /// on the first call and kept for every later call of that operation.
-        /// </summary>
-        private System.Threading.SendOrPostCallback GetGroupsSelectionTypeOperationCompleted;
         
-        private System.Threading.SendOrPostCallback GetGroupsSelectionTypeFilterDeletedOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetGroupsDistrictIDOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetQPLForClassOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetAccontGroupsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetGroupOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetGroupMembersOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetGroupMembersOfRoleOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback CreateGroupOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback DeleteGroupOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback UpdateGroupOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback AddAccounAsGroupMemberComplexOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback UpdateGroupMembersOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback AddAccountsAsGroupMembersOperationCompleted;
+        /// <remarks/>
+        [SoapDocumentMethodAttribute("http://services.drabevik.com/LorvatorOnline/LorvatorOnlineService/GetGroupsSelectionType", RequestNamespace="http://services.drabevik.com/LorvatorOnline", ResponseNamespace="http://services.drabevik.com/LorvatorOnline", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlArrayAttribute(IsNullable=true)]
+        [return: XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/LorvatorDTO")]
+        public Group[] GetGroupsSelectionType(GroupSelectionType type, [XmlIgnore()] bool typeSpecified, [XmlElementAttribute(IsNullable=true)] System.Nullable<GroupTypes> types, [XmlElementAttribute(IsNullable=true)] [XmlIgnore()] bool typesSpecified, int id, [XmlIgnore()] bool idSpecified) {
+            object[] results = this.Invoke("GetGroupsSelectionType", new object[] {
+                        type,
+                        typeSpecified,
+                        types,
+                        typesSpecified,
+                        id,
+                        idSpecified});
+            return ((Group[])(results[0]));
+        }
         
         /// <remarks/>
         public void GetGroupsSelectionTypeAsync(GroupSelectionType type, bool typeSpecified, System.Nullable<GroupTypes> types, bool typesSpecified, int id, bool idSpecified, object userState) {

@@ -5,37 +5,7 @@ namespace Interact.WebServices.DrabeVik
     using System.Diagnostics;
 
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_ILorvatorOnlineService", Namespace="http://tempuri.org/")]
     public partial class LorvatorOnline : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        
-        private System.Threading.SendOrPostCallback SetPendingTeacherAsTeacherOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback SetPendingStudentAsStudentOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback SetStudentAccountToPendingStudentOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback DenyPendingTeacherAccountOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback CreateAccountOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback UpdateAccountOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetAccountInformationByAccountIDOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback FindAccountsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetAccountPasswordOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback RetrieveForgottenPasswordOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback SubmitPasswordRetrievalEmailToTaskQueueOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback SubmitPasswordRetrievalEmailToTaskQueueWithPartnerOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback DeleteAccountOperationCompleted;
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.drabevik.com/LorvatorOnline/LorvatorOnlineService/SetPendingTeacherAsTeac" +
             "her", RequestNamespace="http://services.drabevik.com/LorvatorOnline", ResponseNamespace="http://services.drabevik.com/LorvatorOnline", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

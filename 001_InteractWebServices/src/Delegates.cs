@@ -1,0 +1,10 @@
+namespace Interact.WebServices
+{
+    public delegate void GenericLorvatorOnlineAction();
+
+    public delegate void OnlineAuthentication();
+
+    public delegate void PremiumModeValidationUpdated();
+
+    public delegate void ClientIsNetworkEstablished();
+}
