@@ -98,9 +98,10 @@ typedef struct {
 
 #define MAX_HANDLES 64
 
-/* One RichEdit window: what was set on it, and the last message it got. */
+/* One handle: as a RichEdit window, what was set on it and the last message that set something; as a device
+   context, its graphics mode, world transform and selected font. */
 typedef struct {
-    HANDLE hwnd;
+    HANDLE handle;
     CHARFORMAT2W cf;
     PARAFORMAT2 pf;
     CHARRANGE sel;
@@ -112,55 +113,35 @@ typedef struct {
     WPARAM lastWParam;
     uint8_t lastData[512];
     int32_t lastSize;
-} WINDOW;
-
-/* One device context: its graphics mode, world transform and selected font. */
-typedef struct {
-    HANDLE hdc;
     int32_t mode;
     XFORM xform;
     HANDLE font;
-} DC;
+} STATE;
 
-static WINDOW windows[MAX_HANDLES];
-static DC dcs[MAX_HANDLES];
+static STATE handles[MAX_HANDLES];
 
-static WINDOW *window(HANDLE hwnd)
+static STATE *state(HANDLE handle)
 {
     int i;
-    for (i = 0; i < MAX_HANDLES && windows[i].hwnd; i++)
-        if (windows[i].hwnd == hwnd)
-            return &windows[i];
+    for (i = 0; i < MAX_HANDLES && handles[i].handle; i++)
+        if (handles[i].handle == handle)
+            return &handles[i];
     if (i == MAX_HANDLES)
         i = 0;
-    memset(&windows[i], 0, sizeof(WINDOW));
-    windows[i].hwnd = hwnd;
-    windows[i].undoLimit = 100;
-    return &windows[i];
+    memset(&handles[i], 0, sizeof(STATE));
+    handles[i].handle = handle;
+    handles[i].undoLimit = 100;
+    handles[i].mode = GM_COMPATIBLE;
+    handles[i].xform.eM11 = handles[i].xform.eM22 = 1;
+    return &handles[i];
 }
 
-static DC *dc(HANDLE hdc)
-{
-    int i;
-    for (i = 0; i < MAX_HANDLES && dcs[i].hdc; i++)
-        if (dcs[i].hdc == hdc)
-            return &dcs[i];
-    if (i == MAX_HANDLES)
-        i = 0;
-    memset(&dcs[i], 0, sizeof(DC));
-    dcs[i].hdc = hdc;
-    dcs[i].mode = GM_COMPATIBLE;
-    dcs[i].xform.eM11 = dcs[i].xform.eM22 = 1;
-    return &dcs[i];
-}
-
-static void record(WINDOW *w, uint32_t msg, WPARAM wParam, const void *data, int32_t size)
+static void record(STATE *w, uint32_t msg, WPARAM wParam, const void *data, int32_t size)
 {
     w->lastMsg = msg;
     w->lastWParam = wParam;
     w->lastSize = size < (int32_t)sizeof(w->lastData) ? size : (int32_t)sizeof(w->lastData);
-    if (data)
-        memcpy(w->lastData, data, w->lastSize);
+    memcpy(w->lastData, data, w->lastSize);
 }
 
 /* Copies the stored format into the caller's structure, up to the caller's cbSize, keeping that cbSize. */
@@ -170,7 +151,7 @@ static void get_format(void *to, const void *from, uint32_t storedSize)
     memcpy((uint8_t *)to + 4, (const uint8_t *)from + 4, (cbSize < storedSize ? cbSize : storedSize) - 4);
 }
 
-static LRESULT set_char_format(WINDOW *w, const CHARFORMAT2W *in)
+static LRESULT set_char_format(STATE *w, const CHARFORMAT2W *in)
 {
     CHARFORMAT2W *cf = &w->cf;
     uint32_t mask = in->dwMask;
@@ -187,7 +168,7 @@ static LRESULT set_char_format(WINDOW *w, const CHARFORMAT2W *in)
     return 1;
 }
 
-static LRESULT set_para_format(WINDOW *w, const PARAFORMAT2 *in)
+static LRESULT set_para_format(STATE *w, const PARAFORMAT2 *in)
 {
     PARAFORMAT2 *pf = &w->pf;
     uint32_t mask = in->dwMask;
@@ -217,7 +198,7 @@ static LRESULT set_para_format(WINDOW *w, const PARAFORMAT2 *in)
 
 LRESULT SendMessageW(HANDLE hwnd, uint32_t msg, WPARAM wParam, LPARAM lParam)
 {
-    WINDOW *w = window(hwnd);
+    STATE *w = state(hwnd);
     void *p = (void *)lParam;
     switch (msg)
     {
@@ -283,7 +264,7 @@ LRESULT SendMessageW(HANDLE hwnd, uint32_t msg, WPARAM wParam, LPARAM lParam)
 
 int32_t StubLastSet(HANDLE hwnd, WPARAM *wParam, uint8_t *data, int32_t size)
 {
-    WINDOW *w = window(hwnd);
+    STATE *w = state(hwnd);
     *wParam = w->lastWParam;
     memcpy(data, w->lastData, size < w->lastSize ? size : w->lastSize);
     return (int32_t)w->lastMsg;
@@ -291,7 +272,7 @@ int32_t StubLastSet(HANDLE hwnd, WPARAM *wParam, uint8_t *data, int32_t size)
 
 int32_t SetGraphicsMode(HANDLE hdc, int32_t mode)
 {
-    DC *d = dc(hdc);
+    STATE *d = state(hdc);
     int32_t old = d->mode;
     if (mode != GM_COMPATIBLE && mode != GM_ADVANCED)
         return 0;
@@ -301,7 +282,7 @@ int32_t SetGraphicsMode(HANDLE hdc, int32_t mode)
 
 int32_t SetWorldTransform(HANDLE hdc, const XFORM *xform)
 {
-    DC *d = dc(hdc);
+    STATE *d = state(hdc);
     /* As in GDI, the world transform can only be set in the advanced graphics mode. */
     if (d->mode != GM_ADVANCED)
         return 0;
@@ -311,7 +292,7 @@ int32_t SetWorldTransform(HANDLE hdc, const XFORM *xform)
 
 HANDLE SelectObject(HANDLE hdc, HANDLE object)
 {
-    DC *d = dc(hdc);
+    STATE *d = state(hdc);
     HANDLE old = d->font;
     d->font = object;
     return old;
@@ -322,8 +303,8 @@ int32_t DeleteObject(HANDLE object)
     /* The HFONT Mono hands out is the Font's own libgdiplus font, which the Font frees; only forget it here. */
     int i;
     for (i = 0; i < MAX_HANDLES; i++)
-        if (dcs[i].font == object)
-            return 0; /* as in GDI, an object still selected into a DC is not deleted */
+        if (handles[i].font == object)
+            return 0; /* as in GDI, an object still selected into a device context is not deleted */
     return object != NULL;
 }
 
@@ -343,7 +324,7 @@ int GdipGetLineSpacing(void *family, int style, uint16_t *value);
 
 int32_t GetTextMetricsW(HANDLE hdc, TEXTMETRICW *tm)
 {
-    DC *d = dc(hdc);
+    STATE *d = state(hdc);
     void *family;
     float dpiX = 0, dpiY = 0, size;
     int unit, style;
