@@ -29,6 +29,14 @@ case "$part" in
     xvfb-run -a mono "$example" richedit ;;
   mathml)
     xvfb-run -a mono "$example" mathml "$@" ;;
+  pptx)
+    # bash run.sh pptx [in.pptx [out.ink]]; without a .pptx it zips the sample deck of the tests.
+    in="${1:-}"; out="${2:-$(mktemp -d)/sample.ink}"
+    if [ -z "$in" ]; then
+      in="$(mktemp -d)/sample.pptx"
+      (cd tests/data/SampleDeck && zip -qrX "$in" '[Content_Types].xml' _rels ppt)
+    fi
+    xvfb-run -a mono "$example" pptx "$in" "$out" ;;
   *)
-    echo "usage: bash run.sh <amplifier|licensing|richedit|mathml> [args]" >&2; exit 2 ;;
+    echo "usage: bash run.sh <amplifier|licensing|richedit|mathml|pptx> [args]" >&2; exit 2 ;;
 esac

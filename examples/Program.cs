@@ -17,8 +17,9 @@ namespace Examples
                 case "licensing": return Licensing.Run(rest);
                 case "richedit": return RichEdit.Run(rest);
                 case "mathml": return MathML.Run(rest);
+                case "pptx": return PowerPointReader.Run(rest);
             }
-            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing|richedit|mathml> [args]");
+            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing|richedit|mathml|pptx> [args]");
             return 2;
         }
     }

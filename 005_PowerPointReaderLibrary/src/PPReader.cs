@@ -22,7 +22,6 @@ using PowerPointReaderLibrary.XMLSerialization;
 
 
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
-using Table = PowerPointReaderLibrary.InkObjects.Table;
 namespace PowerPointReaderLibrary
 {
     /// <summary>
@@ -134,6 +133,14 @@ namespace PowerPointReaderLibrary
 
            
         }
+
+        /// <summary>
+        /// Takes the given application as the host instead of starting PowerPoint through COM.
+        /// </summary>
+        public PPReader(Application powerPointApp) : this()
+        {
+            PowerPointApp = powerPointApp;
+        }
         public bool InitializePointPowerApp()
         {
             try
@@ -166,14 +173,14 @@ namespace PowerPointReaderLibrary
         #region XML Reader
 
         /// <summary>
-        /// The first enumerated directory whose path ends with the text "slides\_rels" wins. An
+        /// The first enumerated directory whose path ends with "slides", a separator and "_rels" wins. An
         /// empty string is returned when UnzippedPaths has not been set yet.
         /// </summary>
         private string GetSlideRelsPath()
         {
             if (UnzippedPaths != null)
             {
-                string relativePath = "slides\\_rels";
+                string relativePath = Path.Combine("slides", "_rels");
 
                 foreach (var path in UnzippedPaths)
                 {
@@ -370,10 +377,10 @@ namespace PowerPointReaderLibrary
                     Presentation presentation = PowerPointApp.Presentations.Open(powerPointFileName,Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse,Microsoft.Office.Core.MsoTriState.msoFalse);
                     // From here on powerPointFileName points at the temp copy, which ReadFile
                     // opens again in PowerPoint.
-                    powerPointFileName = GetTempFolder() + "\\" + System.IO.Path.GetFileNameWithoutExtension(powerPointFileName) + ".pptx";
+                    powerPointFileName = Path.Combine(GetTempFolder(), System.IO.Path.GetFileNameWithoutExtension(powerPointFileName) + ".pptx");
                     presentation.SaveCopyAs(powerPointFileName, PpSaveAsFileType.ppSaveAsDefault, Microsoft.Office.Core.MsoTriState.msoTriStateMixed);
                     presentation.Close();
-                     Marshal.ReleaseComObject(presentation);
+                     if (Marshal.IsComObject(presentation)) Marshal.ReleaseComObject(presentation);
                     
                 }
 
@@ -389,7 +396,7 @@ namespace PowerPointReaderLibrary
                     // loop repeats until the name is unused, so a rerun within the same
                     // millisecond just spins until the clock moves.
                     do{
-                    directoryName = path.ToString() + "\\" + localFile.Name + DateTime.Now.Millisecond.ToString();}while(Directory.Exists(directoryName));
+                    directoryName = Path.Combine(path.ToString(), localFile.Name + DateTime.Now.Millisecond.ToString());}while(Directory.Exists(directoryName));
                     string extractRoot = System.IO.Path.GetFullPath(directoryName);
                     // The trailing separator makes the prefix test below match only paths inside
                     // the folder. Without it, "...\deck.pptx12" would also prefix-match
@@ -467,7 +474,7 @@ namespace PowerPointReaderLibrary
                     continue;
                 jalmeria.AddChild(page);
                 
-                Type type = GetTypeFromComObject(slide );
+                Type type = Marshal.IsComObject(slide) ? GetTypeFromComObject(slide ) : slide.GetType();
                 PPOpenXMLNode node = new PPOpenXMLNode();
                 node.Value = type; node.Obj = slide;
                 preTreeNode.AddChild( node );
@@ -551,16 +558,16 @@ namespace PowerPointReaderLibrary
                 String mediaPath = GetMediaPath();
                 foreach (Shape shape in duplicateSlide.Shapes)
                 {
-                         // "slide" + index matches the part name only when slide order matches
-                         // part numbering. For example, index 3 looks up keys containing "slide3".
-                         String slideName = "slide" + currentPage.ToString();
+                         // "slide" + index + ".xml" matches the part name only when slide order matches
+                         // part numbering. For example, index 3 looks up keys containing "slide3.xml".
+                         String slideName = "slide" + currentPage.ToString() + ".xml";
                    
                     AddShapeToDocument(slideName, shape,page,layer,RtfConverter );
 
                 }
                }
             presentation.Close();
-            Marshal.ReleaseComObject(presentation);
+            if (Marshal.IsComObject(presentation)) Marshal.ReleaseComObject(presentation);
           
         }
 
@@ -574,7 +581,7 @@ namespace PowerPointReaderLibrary
             string fileName = noBracketPath.ToString();
             do
             {
-                fileName = noBracketPath + "\\background_" + currentPage.ToString() + "_" + DateTime.Now.Millisecond.ToString() + ".png";
+                fileName = Path.Combine(noBracketPath.ToString(), "background_" + currentPage.ToString() + "_" + DateTime.Now.Millisecond.ToString() + ".png");
             }while(File.Exists(fileName));
             return fileName;
             
@@ -741,8 +748,8 @@ namespace PowerPointReaderLibrary
             foreach (var dict in MediaAudioVideoRelationships)
             {
                 String key = dict.Key;
-                // Substring match on the key. "slide1" also matches "slide10.xml", and the first
-                // key in dictionary order wins.
+                // Substring match on the key, which the ".xml" ending of slideName keeps to one
+                // slide part.
                 if (key.Contains(slideLookup))
                 {
                     relationship = dict.Value;
@@ -758,7 +765,7 @@ namespace PowerPointReaderLibrary
                 MediaAudioVideoRelationship audioVideo = mediaRelationship.Value;
                 if (audioVideo.MediaType == MediaAudioVideoRelationship.TypeofMedia.Video && audioVideo.MediaID == id)
                 {
-                    return mediaPath + "\\" + System.IO.Path.GetFileName(audioVideo.LocalPath);
+                    return Path.Combine(mediaPath, System.IO.Path.GetFileName(audioVideo.LocalPath));
                 }
             }
             return String.Empty;
@@ -789,7 +796,7 @@ namespace PowerPointReaderLibrary
                 MediaAudioVideoRelationship image = mediaRelationship.Value;
                 if (image.MediaType == MediaAudioVideoRelationship.TypeofMedia.Image && image.MediaID == id)
                 {
-                    return mediaPath + "\\" + System.IO.Path.GetFileName(image.LocalPath);
+                    return Path.Combine(mediaPath, System.IO.Path.GetFileName(image.LocalPath));
                 }
             }
             return String.Empty;
@@ -820,7 +827,7 @@ namespace PowerPointReaderLibrary
                 MediaAudioVideoRelationship audioVideo = mediaRelationship.Value;
                 if (audioVideo.MediaType == MediaAudioVideoRelationship.TypeofMedia.Audio && audioVideo.MediaID == id)
                 {
-                    return mediaPath + "\\" + System.IO.Path.GetFileName(audioVideo.LocalPath);
+                    return Path.Combine(mediaPath, System.IO.Path.GetFileName(audioVideo.LocalPath));
                 }
             }
             return String.Empty;
@@ -851,7 +858,7 @@ namespace PowerPointReaderLibrary
                 MediaAudioVideoRelationship audioVideo = mediaRelationship.Value;
                 if (audioVideo.MediaType == MediaAudioVideoRelationship.TypeofMedia.Audio && audioVideo.MediaID == id)
                 {
-                    return mediaPath + "\\" + System.IO.Path.GetFileName(audioVideo.LocalPath);
+                    return Path.Combine(mediaPath, System.IO.Path.GetFileName(audioVideo.LocalPath));
                 }
             }
             return String.Empty;
@@ -892,20 +899,20 @@ namespace PowerPointReaderLibrary
         }
         private void ReadRelationships(String rootPath, String fileName, out List<XElement> relationships)
         {
-            XElement element = XElement.Load(rootPath + "\\_rels\\" + fileName);
+            XElement element = XElement.Load(Path.Combine(rootPath, "_rels", fileName));
             relationships = new List<XElement>();
             ReadElementsWithName(element, "Relationship", relationships);
         }
         private void ReadPresentationXML()
         {
-            XElement xmlSlidesPath = XElement.Load(GetPresentationPath() + "\\presentation.xml");
+            XElement xmlSlidesPath = XElement.Load(Path.Combine(GetPresentationPath(), "presentation.xml"));
             List<XElement> sldIdList = new List<XElement>();
             ReadElementsWithName(xmlSlidesPath, "sldIdLst", sldIdList);
 
             this.SlideIdList = new List<XElement>();
             XElement sldIdXElement = sldIdList.First();
             ReadElementsWithName(sldIdXElement, "sldId", this.SlideIdList);
-            using (StreamWriter writer = new StreamWriter(GetTempFolder() + "\\presentationSlideList.txt"))
+            using (StreamWriter writer = new StreamWriter(Path.Combine(GetTempFolder(), "presentationSlideList.txt")))
             {
                 for (int i = 0; i < SlideIdList.Count; ++i)
                 {
@@ -1287,7 +1294,7 @@ namespace PowerPointReaderLibrary
 
             
 
-            XMLSerializationUtilities<InkJalmeria>.WriteToPath(jalmeriaRoot, path + "\\objects.xml", info, extraTypes);
+            XMLSerializationUtilities<InkJalmeria>.WriteToPath(jalmeriaRoot, Path.Combine(path, "objects.xml"), info, extraTypes);
         }
        
         #endregion

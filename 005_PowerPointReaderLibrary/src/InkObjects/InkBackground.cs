@@ -60,7 +60,7 @@ namespace PowerPointReaderLibrary.InkObjects
             int theFileNumber = GetNextFileNumber();
             string extension = ".png";
             string fileName = "background_" + theFileNumber.ToString();
-            string filePath = inkWriter.DirInfo.FullName + "\\" + fileName + extension;
+            string filePath = Path.Combine(inkWriter.DirInfo.FullName, fileName + extension);
 
             // A failed copy is ignored; the FILE attribute is still written and names a file that
             // may not exist.

@@ -141,7 +141,7 @@ namespace PowerPointReaderLibrary.InkObjects
             int theFileNumber = GetNextFileNumber();
             string extension = ".png";
             string fileName = "image_" + theFileNumber.ToString();
-            string filePath = inkWriter.DirInfo.FullName + "\\" + fileName + extension;
+            string filePath = Path.Combine(inkWriter.DirInfo.FullName, fileName + extension);
 
             try
             {

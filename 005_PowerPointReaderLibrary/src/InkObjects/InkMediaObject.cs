@@ -50,7 +50,7 @@ namespace PowerPointReaderLibrary.InkObjects
             // An extension-less source yields a name with no extension.
             string extension = Path.GetExtension(this.ImageFilePath);
             string fileName = "multimedia_" + theFileNumber.ToString() + extension;
-            string filePath = inkWriter.DirInfo.FullName + "\\" + fileName;
+            string filePath = Path.Combine(inkWriter.DirInfo.FullName, fileName);
 
             try
             {

@@ -229,8 +229,16 @@ namespace PowerPointReaderLibrary.InkObjects
           // portion of the colors within the metafiles or enhanced metafiles
           this.OurGraphics.FillRectangle(transparentBrush, 0, 0, outputBitmap.Width, outputBitmap.Height);
 
-          // play our enhanced metafile into the bitmap we're going to send back
-          this.OurGraphics.EnumerateMetafile(this.CurrentMetafile, metaBounds, this.MetafileDelegate);
+          // play our enhanced metafile into the bitmap we're going to send back; where record
+          // enumeration is not implemented (Mono), the metafile is drawn whole and no commands are logged
+          try
+          {
+            this.OurGraphics.EnumerateMetafile(this.CurrentMetafile, metaBounds, this.MetafileDelegate);
+          }
+          catch (NotImplementedException)
+          {
+            this.OurGraphics.DrawImage(this.CurrentMetafile, metaBounds);
+          }
         }
 
         // The metafile is disposed here so the file lock is released before ExportShapeToImageFile
@@ -399,13 +407,13 @@ namespace PowerPointReaderLibrary.InkObjects
             writer.WriteAttributeString("NAME", actionVerbString);
             writer.WriteString(actionTypeString);
             writer.WriteEndElement();
-            // File.Copy does not overwrite, so an existing file with the same name throws;
-            // MediaSourcePath is never set in AttachActions.
-            if (action.HyperlinkText != String.Empty)
+            // The sound is copied only when its local file was found (media objects get no
+            // source path); a sound used twice is copied over itself.
+            if (!String.IsNullOrEmpty(action.MediaSourcePath))
             {
               // The writer must be an InkXMLWriter or this cast throws.
               string dest = Path.Combine(((InkXMLWriter)writer).DirInfo.FullName, filename);
-              File.Copy(action.MediaSourcePath, dest);
+              File.Copy(action.MediaSourcePath, dest, true);
             }
           }
         }
@@ -471,7 +479,6 @@ namespace PowerPointReaderLibrary.InkObjects
     {
       //Export this shape as an EMF file:
       //Get a temporary file name:
-      StringBuilder strB = new StringBuilder(tempFolderPath);
       string strShapeName = shape.Name;
       // Characters that are invalid in file names are stripped, so names that differ only in those
       // characters map to the same base part.
@@ -483,8 +490,7 @@ namespace PowerPointReaderLibrary.InkObjects
       {
         strShapeName = strShapeName.Replace(invalidChar.ToString(), "");
       }
-      strB.Append(@"\PresentationSlides_" + this.PageNumber.ToString()+ "_" + shape.Id.ToString() + "_" + strShapeName + ".wmf");
-      this.EMFPath = strB.ToString();
+      this.EMFPath = Path.Combine(tempFolderPath, "PresentationSlides_" + this.PageNumber.ToString()+ "_" + shape.Id.ToString() + "_" + strShapeName + ".wmf");
 
       try
       {

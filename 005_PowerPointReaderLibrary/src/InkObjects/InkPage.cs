@@ -42,7 +42,7 @@ namespace PowerPointReaderLibrary.InkObjects
         string ext = ".png";
         // The background is always saved as "background_<page>.png" whatever its source format,
         // and copy errors are ignored.
-        string dest = inkWriter.DirInfo.FullName + @"\" + newFilename;
+        string dest = Path.Combine(inkWriter.DirInfo.FullName, newFilename);
         dest += ext;
 
         try

@@ -47,7 +47,7 @@ namespace PowerPointReaderLibrary.InkObjects
         extension = ".jpg";
       }
       string filename = Path.GetFileNameWithoutExtension(this.ImageFilePath) + extension;
-      string dest = inkWriter.DirInfo.FullName + @"\" + filename;
+      string dest = Path.Combine(inkWriter.DirInfo.FullName, filename);
       try
       {
         File.Copy(this.ImageFilePath, dest, true);

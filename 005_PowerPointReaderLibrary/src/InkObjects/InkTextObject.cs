@@ -225,7 +225,7 @@ namespace PowerPointReaderLibrary.InkObjects
 
             // The file on disk has the culture tag before the extension, for example
             // "7[en_us].rtf", while the FILE attribute below names it "7.rtf".
-            using (StreamWriter styleWriter = new StreamWriter(inkWriter.DirInfo.FullName + @"\" + file + culture + extension))
+            using (StreamWriter styleWriter = new StreamWriter(Path.Combine(inkWriter.DirInfo.FullName, file + culture + extension)))
             {
                 styleWriter.Write(this.RTFData);
             }
