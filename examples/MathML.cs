@@ -8,7 +8,9 @@ using Garlanix.Shared.UI.MathMLControl;
 namespace Examples
 {
     // Part 003: a window hosting the MathML control with its complete toolbar set and info box,
-    // logging each toolbar action the control receives. --screenshot file.png saves the window and exits.
+    // logging each toolbar action the control receives and the document (MC_getXML) after it.
+    // --screenshot file.png [button...] clicks the named buttons, saves the document as file.mml (MC_save),
+    // exports it as file.formula.png (MC_export2Image), saves the window and exits.
     static class MathML
     {
         public static int Run(string[] args)
@@ -30,11 +32,26 @@ namespace Examples
                 toolbars.AddRange(Enumerable.Range(0, dropDowns.Count).Select(i => dropDowns[i]));
                 foreach (var toolbar in toolbars)
                     toolbar.ButtonClick += (sender, click) => Log(log, ((Garlanix.ToolbarLib.ToolBar)sender).Name,
-                        (MathMLControl_Command)click.Item.Command);
+                        (MathMLControl_Command)click.Item.Command, control.MC_getXML(true));
                 if (screenshot != null)
                 {
                     var timer = new Timer { Interval = 500 };
-                    timer.Tick += (t, te) => { timer.Stop(); Save(form, screenshot); form.Close(); };
+                    bool clicked = false;
+                    timer.Tick += (t, te) =>
+                    {
+                        if (!clicked)
+                        {
+                            clicked = true;
+                            foreach (string name in args.Skip(2))
+                                toolbars.Select(toolbar => toolbar.Buttons[name]).First(button => button != null).FIRE_Activate();
+                            Console.WriteLine("save " + control.MC_save(System.IO.Path.ChangeExtension(screenshot, ".mml")));
+                            control.MC_export2Image(24, 96).Save(System.IO.Path.ChangeExtension(screenshot, ".formula.png"));
+                            return;
+                        }
+                        timer.Stop();
+                        Save(form, screenshot);
+                        form.Close();
+                    };
                     timer.Start();
                 }
             };
@@ -42,10 +59,10 @@ namespace Examples
             return 0;
         }
 
-        static void Log(ListBox log, string toolbar, MathMLControl_Command command)
+        static void Log(ListBox log, string toolbar, MathMLControl_Command command, string document)
         {
             string line = toolbar + ": " + command.Action + string.Concat(Enumerable.Range(0, command.Params.Count)
-                .Select(i => " " + command.Params[i].Name + "=" + command.Params[i].Value));
+                .Select(i => " " + command.Params[i].Name + "=" + command.Params[i].Value)) + " -> " + document;
             Console.WriteLine(line);
             log.Items.Add(line);
             log.TopIndex = log.Items.Count - 1;

@@ -10,6 +10,7 @@ using Xunit;
 namespace Tests
 {
     // Part 003: the MathML control with its toolbars, as a form hosts it (no editor engine needed).
+    [Collection("MathMLControl")]
     public class GarlanixTests : IDisposable
     {
         readonly Form form = new Form { ClientSize = new Size(900, 400) };

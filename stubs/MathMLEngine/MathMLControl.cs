@@ -1046,7 +1046,7 @@ namespace MathMLControl
 		/// </summary>
 		private void Edit(MethodInvoker change)
 		{
-			m_Undo.Add(m_Doc.DocumentElement.OuterXml);
+			m_Undo.Add(Snapshot());
 			while(m_Undo.Count > Math.Max(0, MC_MaxUndoLevel))
 			{
 				m_Undo.RemoveAt(0);
@@ -1057,15 +1057,34 @@ namespace MathMLControl
 			Changed();
 		}
 
+		/// <summary>
+		/// The caret's path (the child index of each row from the root down, then the caret index) and the document.
+		/// </summary>
+		private string Snapshot()
+		{
+			string _path = m_Caret.ToString();
+			for(XmlNode _n = m_Container; _n != m_Doc.DocumentElement; _n = _n.ParentNode)
+			{
+				_path = IndexOf(_n) + " " + _path;
+			}
+			return _path + "\n" + m_Doc.DocumentElement.OuterXml;
+		}
+
 		private void Restore(List<string> from, List<string> to)
 		{
 			if(from.Count > 0)
 			{
-				to.Add(m_Doc.DocumentElement.OuterXml);
-				m_Doc = LoadMathML(from[from.Count - 1]);
+				to.Add(Snapshot());
+				string _snapshot = from[from.Count - 1];
 				from.RemoveAt(from.Count - 1);
+				string[] _path = _snapshot.Substring(0, _snapshot.IndexOf('\n')).Split(' ');
+				m_Doc = LoadMathML(_snapshot.Substring(_snapshot.IndexOf('\n') + 1));
 				m_Container = m_Doc.DocumentElement;
-				m_Caret = m_Anchor = m_Container.ChildNodes.Count;
+				for(int _i = 0; _i < _path.Length - 1; _i++)
+				{
+					m_Container = (XmlElement)m_Container.ChildNodes[int.Parse(_path[_i])];
+				}
+				m_Caret = m_Anchor = int.Parse(_path[_path.Length - 1]);
 				MC_UnsavedChanges = true;
 				Changed();
 			}
