@@ -76,6 +76,13 @@ namespace Tests
             Assert.Equal("<math" + NS + "><mi>x</mi><mo>=</mo><mn>1</mn><msqrt><mi mathcolor=\"#FF0000\">\u03B1</mi></msqrt></math>",
                 control.MC_getXML());
             Assert.Equal("x=1\\sqrt{\\alpha }", control.MC_GetLaTeX());
+
+            // Zoom and font size change what is drawn: the caret grows with the text.
+            int height = control.MC_Caret.Height;
+            control.MC_ZoomIn();
+            Assert.True(control.MC_Caret.Height > height);
+            control.MC_FontSize = 6;
+            Assert.True(control.MC_Caret.Height < height);
         }
 
         [Fact]
