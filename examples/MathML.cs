@@ -33,6 +33,7 @@ namespace Examples
                 foreach (var toolbar in toolbars)
                     toolbar.ButtonClick += (sender, click) => Log(log, ((Garlanix.ToolbarLib.ToolBar)sender).Name,
                         (MathMLControl_Command)click.Item.Command, control.MC_getXML(true));
+                control.Focus();
                 if (screenshot != null)
                 {
                     var timer = new Timer { Interval = 500 };
