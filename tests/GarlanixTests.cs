@@ -113,6 +113,13 @@ namespace Tests
             Assert.True(panel.Visible && panel.Top >= matrix.PointToScreen(Point.Empty).Y - form.PointToScreen(Point.Empty).Y + matrix.Height - 2);
             Assert.Same(matrix.DropDownBar, panel.HostedControl);
             Assert.True(matrix.DropDownBar.Visible && matrix.DropDownBar.Buttons[0].Width > 0);
+            Application.DoEvents();
+            using (var pixel = new Bitmap(1, 1))
+            {
+                using (var g = Graphics.FromImage(pixel))
+                    g.CopyFromScreen(matrix.DropDownBar.PointToScreen(new Point(3, 3)), Point.Empty, new Size(1, 1));
+                Assert.Equal(strip.Renderer.ColorTable.ButtonSelectedGradientMiddle.ToArgb(), pixel.GetPixel(0, 0).ToArgb());
+            }
             Click(matrix.DropDownBar.Buttons["TB_Matrix_22"]);
             Assert.Equal(new[] { "TB_Matrix Template_Matrix_22" }, received);
             Assert.Empty(form.Controls.OfType<DropDownContainer>());

@@ -37,7 +37,8 @@ namespace Garlanix.ToolbarLib
 		public void ShowFloating()
 		{
 			// Without user32 (Mono off Windows) the panel is shown as a child of the form, at the
-			// screen position it was given.
+			// screen position it was given. Mono clips away all the own painting of a control hosted
+			// here that has a window region, so the hosted control is shown without one.
 			if(Environment.OSVersion.Platform != PlatformID.Win32NT)
 			{
 				Form form = DropDownHandler.DropDownButton.FindForm();
@@ -45,6 +46,7 @@ namespace Garlanix.ToolbarLib
 				form.Controls.Add(this);
 				BringToFront();
 				Visible = true;
+				m_HostedControl.Region = null;
 				return;
 			}
 			// A window handle must exist before it can be reparented and shown through the Win32
