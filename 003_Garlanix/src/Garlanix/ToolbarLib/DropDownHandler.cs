@@ -59,8 +59,7 @@ namespace Garlanix.ToolbarLib
 				((ColorPickerButton)m_DropDownButton).HideDropDown();
 			m_PreviousDropDownButton = m_DropDownButton;
 			m_DropDownButton = null;
-			if(m_ToolBar.ToolBarContainer != null)
-				m_ToolBar.ToolBarContainer.ToolTipProvider.Active = true;
+			m_ToolBar.ToolBarContainer.ToolTipProvider.Active = true;
 		}
 	}
 }
