@@ -37,6 +37,34 @@ case "$part" in
       (cd tests/data/SampleDeck && zip -qrX "$in" '[Content_Types].xml' _rels ppt)
     fi
     xvfb-run -a mono "$example" pptx "$in" "$out" ;;
+  online)
+    # The clients find the services only through their settings: ConnectSettings.xml beside the program, and the
+    # URL settings in the part's settings file (under XDG_CONFIG_HOME, here a fresh folder).
+    port=50100 url="http://127.0.0.1:50100"
+    mono "$servers" online "$port" & pids+=($!)
+    cat > "$(dirname "$example")/ConnectSettings.xml" <<EOF
+<ConnectSettings>
+  <ApoWSURL>$url/apows</ApoWSURL>
+  <DrabeVikURL>$url/drabevik</DrabeVikURL>
+  <LorvatorWebAPIURL>$url/</LorvatorWebAPIURL>
+  <MediaSearchURL>$url/search</MediaSearchURL>
+  <RegistrationURL>$url/register</RegistrationURL>
+  <ClientRequestAPIURL>$url/clientrequest</ClientRequestAPIURL>
+</ConnectSettings>
+EOF
+    export XDG_CONFIG_HOME="$(mktemp -d)"
+    mkdir -p "$XDG_CONFIG_HOME/Lorvator/WebServices"
+    cat > "$XDG_CONFIG_HOME/Lorvator/WebServices/user.config" <<EOF
+<settings>
+  <Interact_WebServices_LorvatorOnlineWS_LorvatorOnlineWebService>$url/lows</Interact_WebServices_LorvatorOnlineWS_LorvatorOnlineWebService>
+  <Interact_WebServices_ActivityManagerWS_LorvatorActivityManagerWebService>$url/amws</Interact_WebServices_ActivityManagerWS_LorvatorActivityManagerWebService>
+  <Interact_WebServices_MediaManagerWS_LorvatorMediaManagerWebService>$url/mmws</Interact_WebServices_MediaManagerWS_LorvatorMediaManagerWebService>
+  <Interact_WebServices_VirtualPresentation_VirtualRemote>$url/vr</Interact_WebServices_VirtualPresentation_VirtualRemote>
+</settings>
+EOF
+    sleep 1
+    xvfb-run -a mono "$example" online "${1:-jteacher}" "${2:-chalk-42}"
+    rm -rf "$XDG_CONFIG_HOME" ;;
   *)
-    echo "usage: bash run.sh <amplifier|licensing|richedit|mathml|pptx> [args]" >&2; exit 2 ;;
+    echo "usage: bash run.sh <amplifier|licensing|richedit|mathml|pptx|online> [args]" >&2; exit 2 ;;
 esac

@@ -18,8 +18,9 @@ namespace Examples
                 case "richedit": return RichEdit.Run(rest);
                 case "mathml": return MathML.Run(rest);
                 case "pptx": return PowerPointReader.Run(rest);
+                case "online": return Online.Run(rest);
             }
-            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing|richedit|mathml|pptx> [args]");
+            Console.Error.WriteLine("usage: Examples.exe <amplifier|licensing|richedit|mathml|pptx|online> [args]");
             return 2;
         }
     }

@@ -126,12 +126,12 @@ namespace Stubs.Servers
                 { "GetBrowseCategoryCache", c => BrowseTree(Find("BrowseRootNode", c[0]))?.ToString() },
 
                 // Media library
-                { "FindMediaCDL", c => All("MediaItem").Where(m => Matches(m, c[0], "Filename", "Description", "Keywords") && Matches(m, c[1], "Categories") && Matches(m, c[2], "MediaType")).ToList() },
+                { "FindMediaCDL", c => All("MediaItem").Where(m => Matches(m, c[0], "Filename", "Description", "Keywords") && In(m, "Categories", c[1]) && In(m, "MediaType", c[2])).ToList() },
                 { "IsItemAlreadyRegistered", c => Where("MediaItem", "MD5", c[0]).Any() },
-                { "SubmitNewMediaItem", c => Done(Add(new XElement("MediaItem", new XElement("MediaItemID", c[11]), new XElement("Filename", c[1]), new XElement("Description", c[6]),
-                    new XElement("Keywords", string.Join(" ", c.Args[3].Elements().Select(k => k.Value))), new XElement("Categories", string.Join(",", c.Args[4].Elements().Select(k => k.Value))),
-                    new XElement("MediaType", c[2]), new XElement("Filters"), new XElement("Size", Convert.FromBase64String(c[0]).Length), new XElement("MD5", Md5(Convert.FromBase64String(c[0]))),
-                    new XElement("License", c[7]), new XElement("Source", c[8])), "MediaItemID")) },
+                { "SubmitNewMediaItem", c => Done(Add(new XElement("MediaItem", new XElement("MediaItemID", c["mediaItemID"]), new XElement("Filename", c["filename"]), new XElement("Description", c["description"]),
+                    new XElement("Keywords", string.Join(" ", c.List("keywords"))), new XElement("Categories", string.Join(",", c.List("categories"))), new XElement("MediaType", c["type"]), new XElement("Filters"),
+                    new XElement("Size", Convert.FromBase64String(c["fileContents"] ?? "").Length), new XElement("MD5", Md5(Convert.FromBase64String(c["fileContents"] ?? ""))),
+                    new XElement("License", c["license"]), new XElement("Source", c["source"])), "MediaItemID")) },
                 { "UpdateMediaItem", c => Done(new[] { "Description", "License", "Source", "", "Keywords", "Filename" }.Select((f, i) => f == "" || Set("MediaItem", c[0], f, c[i + 1])).ToList()) },
                 { "DeleteMediaItem", c => Done(Remove("MediaItem", c[0])) },
                 { "DownloadMedia", c => Find("MediaItem", c[0]) == null ? null : Link(Find("MediaItem", c[0])) },
@@ -178,7 +178,7 @@ namespace Stubs.Servers
         XElement SignIn(string username, string password, string districtID)
         {
             var account = Account(username, password);
-            bool inDistrict = account != null && (districtID == null || Is(account, "DistrictID", districtID));
+            bool inDistrict = account != null && (districtID == null || districtID == Guid.Empty.ToString() || Is(account, "DistrictID", districtID));
             var info = new XElement("AuthenticateInfo", new XElement("Authenticated", inDistrict), new XElement("MappingSelection", false));
             if (account != null && !inDistrict)
             {
@@ -270,7 +270,7 @@ namespace Stubs.Servers
 
         object FindActivities(Call c)
         {
-            return All("OnlineActivity").Where(a => Matches(a, c[0], "Name", "Description", "Keywords") && Matches(a, c[1], "Categories") && Matches(a, c[2], "Designation")).ToList();
+            return All("OnlineActivity").Where(a => Matches(a, c[0], "Name", "Description", "Keywords") && In(a, "Categories", c[1]) && In(a, "Designation", c[2])).ToList();
         }
 
         List<XElement> BrowseFiltered(string state, string categories)

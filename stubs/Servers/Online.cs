@@ -79,10 +79,11 @@ namespace Stubs.Servers
         {
             string path = context.Request.Url.AbsolutePath.TrimEnd('/');
             string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-            Console.WriteLine(context.Request.HttpMethod + " " + context.Request.Url.PathAndQuery);
-            if (body.Contains("Envelope"))
+            XElement envelope = body.Contains("Envelope") ? XElement.Parse(body) : null;
+            Console.WriteLine(context.Request.HttpMethod + " " + context.Request.Url.PathAndQuery + (envelope == null ? "" : " " + envelope.Elements().Last().Elements().First().Name.LocalName));
+            if (envelope != null)
             {
-                Soap(context.Response, XElement.Parse(body));
+                Soap(context.Response, envelope);
             }
             else if (path.StartsWith("/api/", StringComparison.OrdinalIgnoreCase))
             {
@@ -163,6 +164,7 @@ namespace Stubs.Servers
             public string this[int i] { get { return i < Args.Length && Args[i].Attribute(xsi + "nil") == null ? Args[i].Value : null; } }
             // For operations whose arguments may be left out (a false Specified flag): the argument by name.
             public string this[string name] { get { return (string)Args.FirstOrDefault(a => a.Name.LocalName == name && a.Attribute(xsi + "nil") == null); } }
+            public IEnumerable<string> List(string name) { return Args.Where(a => a.Name.LocalName == name).SelectMany(a => a.Elements()).Select(e => e.Value); }
         }
 
         void Soap(HttpListenerResponse response, XElement envelope)
@@ -310,6 +312,12 @@ namespace Stubs.Servers
             return x;
         }
 
+        // Whether the field holds the value given, or one of a comma-separated list of values; an empty filter holds all.
+        static bool In(XElement r, string field, string values)
+        {
+            return string.IsNullOrEmpty(values) || values.Split(',').Any(v => ((string)r.Element(field) ?? "").Split(',').Any(f => string.Equals(f.Trim(), v.Trim(), StringComparison.OrdinalIgnoreCase)));
+        }
+
         static bool Matches(XElement r, string words, params string[] fields)
         {
             if (string.IsNullOrEmpty(words)) return true;
@@ -329,7 +337,7 @@ namespace Stubs.Servers
 
         XElement Account(string username, string password)
         {
-            return All("OnlineAccount").FirstOrDefault(a => Is(a, "Username", username) && (string)a.Element("Password") == password);
+            return All("OnlineAccount").FirstOrDefault(a => Is(a, "Username", username) && password != null && (string)a.Element("Password") == password);
         }
 
         static string Md5(byte[] bytes)
