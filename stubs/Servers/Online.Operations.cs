@@ -154,7 +154,7 @@ namespace Stubs.Servers
                 { "FindContentItems", c => Search(XElement.Parse(c[0]), int.Parse(c[1] ?? "80")) },
 
                 // Virtual remote: a presenter's sessions, presentations and classes, and participants' help requests
-                { "AuthenticateUser", c => Done(Account(c[0], c[1]) ?? Refuse(c)) },
+                { "AuthenticateUser", c => Done(Account(c[0], c[1]) ?? Refuse("Refused: unknown username or password.")) },
                 { "RegisterNewSessionKey", c => Add(new XElement("SessionKey", new XElement("SessionKeyID"), new XElement("PresenterID", c[0]), new XElement("Key", new Random().Next(100000, 999999)), new XElement("ConfigXML", c[1])), "SessionKeyID") },
                 { "GetPresenterSessionKeys", c => Where("SessionKey", "PresenterID", c[0]) },
                 { "RegisterNewPresentation", c => Add(new XElement("PresentationDetails", new XElement("PresentationID"), new XElement("PresenterID", (string)c.Args[0].Descendants().FirstOrDefault(e => e.Name.LocalName == "PresenterID")),

@@ -191,7 +191,7 @@ namespace Stubs.Servers
             catch (Fault fault)
             {
                 response.StatusCode = 500;
-                reply = new XElement(soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", fault.Message));
+                reply = new XElement(soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", fault.Message), new XElement("detail"));
             }
             Write(response, "text/xml", new XElement(soap + "Envelope",
                 new XAttribute(XNamespace.Xmlns + "soap", soap.NamespaceName), new XAttribute(XNamespace.Xmlns + "xsi", xsi.NamespaceName),
