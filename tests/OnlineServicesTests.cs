@@ -12,10 +12,6 @@ using Xunit;
 using ConnectSettings = Lorvator.Utility.ConnectSettings;
 using GlobalDataManager = Lorvator.Utility.GlobalDataManager;
 
-// Part 001 keeps its session in static state and its settings in one file beside the tests, which the web-service
-// test classes share; they must not run at the same time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     // Each job of part 001 through its manager or form, against the online-services stand-in (stubs/Servers, seeded
