@@ -50,11 +50,6 @@ namespace Stubs.Servers
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            listener.Close();
-        }
-
         void Serve()
         {
             while (listener.IsListening)
