@@ -57,6 +57,7 @@ namespace Tests
             var reader = new PPReader(new PowerPointApplication());
             Assert.True(reader.ConvertPresentation(pptx));
             Assert.True(reader.SaveInkFile(ink));
+            reader.ExitCleanup();
             using (ZipFile zip = ZipFile.Read(ink))
             {
                 return zip.ToDictionary(e => e.FileName, e =>

@@ -74,7 +74,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 
     public enum PpActionType
     {
-        ppActionMixed = -2,
         ppActionNone = 0,
         ppActionNextSlide = 1,
         ppActionPreviousSlide = 2,
