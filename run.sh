@@ -4,6 +4,10 @@
 set -e
 cd "$(dirname "$0")"
 part="$1"; shift || true
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v gcc >/dev/null || ! command -v zip >/dev/null; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb gcc zip
+fi
 export MONO_IOMAP=all
 dotnet build Project.sln -v q -nologo >/dev/null
 servers=stubs/Servers/bin/Debug/net48/Servers.exe
