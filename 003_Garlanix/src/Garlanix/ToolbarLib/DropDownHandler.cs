@@ -37,11 +37,6 @@ namespace Garlanix.ToolbarLib
 			get { return m_PreviousDropDownButton; }
 		}
 
-		public ToolBar ToolBar
-		{
-			get { return m_ToolBar; }
-		}
-
 		/// <summary>
 		/// Closes the panel, hands the hosted control back and lets the button open again.
 		/// </summary>
