@@ -27,25 +27,21 @@ namespace Garlanix.ToolbarLib
 		public int Left
 		{
 			get { return m_Left; }
-			set { m_Left = value; }
 		}
 
 		public int Top
 		{
 			get { return m_Top; }
-			set { m_Top = value; }
 		}
 
 		public int Right
 		{
 			get { return m_Right; }
-			set { m_Right = value; }
 		}
 
 		public int Bottom
 		{
 			get { return m_Bottom; }
-			set { m_Bottom = value; }
 		}
 	}
 }
