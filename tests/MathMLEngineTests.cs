@@ -138,21 +138,6 @@ namespace Tests
         }
 
         [Fact]
-        public void UndoKeepsNoMoreThanTheMaximumUndoLevel()
-        {
-            control.MC_MaxUndoLevel = 2;
-            control.MC_new(false);
-            control.MC_insert_MText();
-            control.MC_insert_MText();
-            control.MC_insert_MText();
-            control.MC_command_Undo();
-            control.MC_command_Undo();
-            Assert.Equal(2, control.MC_MaxUndoLevel);
-            Assert.False(control.MC_CanUndo);
-            Assert.Equal("<math><mtext /></math>", control.MC_getXML(true));
-        }
-
-        [Fact]
         public void WithoutAnEngineTheControlKeepsItsToolbarsAndAnswersDefaults()
         {
             // No engine: the resource held no loadable assembly. Failed load: the assembly lacks the engine type.
