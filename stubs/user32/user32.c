@@ -3,10 +3,11 @@
  *
  * On Windows a RichTextBox is a RichEdit window that answers the EM_* messages sent with SendMessageW, and gdi32 does
  * the device-context work. Neither exists here. This library answers the calls that RichEditControl makes:
- * - SendMessageW keeps, per window, the character format, paragraph format, selection, scroll position, scrollbars,
- *   typography options and undo limit that were set, and returns them on the matching get. It does not lay out or
- *   draw text: EM_FORMATRANGE is only recorded.
- * - SetGraphicsMode, SetWorldTransform, SelectObject and DeleteObject keep their state per device context;
+ * - SendMessageW keeps, per window, the character format, paragraph format, selection, scroll position and undo
+ *   limit that were set, and returns them on the matching get. It does not lay out or draw text: EM_FORMATRANGE, the
+ *   scrollbars and the typography options are only recorded.
+ * - SetGraphicsMode and SelectObject keep the graphics mode and the font per device context, SetWorldTransform
+ *   succeeds only in the advanced mode, DeleteObject refuses a selected font;
  *   GetTextMetricsW works out the selected font's height metrics through libgdiplus (under Mono an HDC is the
  *   libgdiplus Graphics and an HFONT its Font).
  * - StubLastSet returns the last message that set something on a window (gets and the EM_FORMATRANGE that frees the
@@ -37,15 +38,11 @@ typedef uint16_t WCHAR;
 #define EM_GETSCROLLPOS 0x4DD
 #define EM_SETSCROLLPOS 0x4DE
 
-#define CFM_OFFSET 0x10000000u
 #define CFM_FACE 0x20000000u
-#define CFM_COLOR 0x40000000u
 #define CFM_SIZE 0x80000000u
 
 #define PFM_STARTINDENT 0x1u
-#define PFM_RIGHTINDENT 0x2u
 #define PFM_OFFSET 0x4u
-#define PFM_ALIGNMENT 0x8u
 #define PFM_TABSTOPS 0x10u
 #define PFM_NUMBERING 0x20u
 #define PFM_NUMBERINGSTART 0x8000u
@@ -99,22 +96,19 @@ typedef struct {
 #define MAX_HANDLES 64
 
 /* One handle: as a RichEdit window, what was set on it and the last message that set something; as a device
-   context, its graphics mode, world transform and selected font. */
+   context, its graphics mode and selected font. */
 typedef struct {
     HANDLE handle;
     CHARFORMAT2W cf;
     PARAFORMAT2 pf;
     CHARRANGE sel;
     POINT scroll;
-    int32_t scrollbar[2];
-    uint32_t typography;
     int32_t undoLimit;
     uint32_t lastMsg;
     WPARAM lastWParam;
     uint8_t lastData[512];
     int32_t lastSize;
     int32_t mode;
-    XFORM xform;
     HANDLE font;
 } STATE;
 
@@ -132,7 +126,6 @@ static STATE *state(HANDLE handle)
     handles[i].handle = handle;
     handles[i].undoLimit = 100;
     handles[i].mode = GM_COMPATIBLE;
-    handles[i].xform.eM11 = handles[i].xform.eM22 = 1;
     return &handles[i];
 }
 
@@ -158,10 +151,6 @@ static LRESULT set_char_format(STATE *w, const CHARFORMAT2W *in)
     cf->dwEffects = (cf->dwEffects & ~mask) | (in->dwEffects & mask);
     if (mask & CFM_SIZE)
         cf->yHeight = in->yHeight;
-    if (mask & CFM_OFFSET)
-        cf->yOffset = in->yOffset;
-    if (mask & CFM_COLOR)
-        cf->crTextColor = in->crTextColor;
     if (mask & CFM_FACE)
         memcpy(cf->szFaceName, in->szFaceName, sizeof(cf->szFaceName));
     cf->dwMask |= mask;
@@ -176,12 +165,8 @@ static LRESULT set_para_format(STATE *w, const PARAFORMAT2 *in)
         pf->dxStartIndent = in->dxStartIndent;
     else if (mask & PFM_OFFSETINDENT)
         pf->dxStartIndent += in->dxStartIndent; /* relative to the current start indent */
-    if (mask & PFM_RIGHTINDENT)
-        pf->dxRightIndent = in->dxRightIndent;
     if (mask & PFM_OFFSET)
         pf->dxOffset = in->dxOffset;
-    if (mask & PFM_ALIGNMENT)
-        pf->wAlignment = in->wAlignment;
     if (mask & PFM_TABSTOPS)
     {
         pf->cTabCount = in->cTabCount < 0 ? 0 : in->cTabCount > 32 ? 32 : in->cTabCount;
@@ -231,7 +216,6 @@ LRESULT SendMessageW(HANDLE hwnd, uint32_t msg, WPARAM wParam, LPARAM lParam)
         return 1;
     case EM_SHOWSCROLLBAR:
         record(w, msg, wParam, &lParam, sizeof(lParam));
-        w->scrollbar[wParam & 1] = (int32_t)lParam;
         return 0;
     case EM_SETTEXTEX:
     {
@@ -247,7 +231,6 @@ LRESULT SendMessageW(HANDLE hwnd, uint32_t msg, WPARAM wParam, LPARAM lParam)
     }
     case EM_SETTYPOGRAPHYOPTIONS:
         record(w, msg, wParam, &lParam, sizeof(lParam));
-        w->typography = (w->typography & ~(uint32_t)lParam) | ((uint32_t)wParam & (uint32_t)lParam);
         return 1;
     case EM_SETUNDOLIMIT:
         record(w, msg, wParam, &lParam, sizeof(lParam));
@@ -282,12 +265,8 @@ int32_t SetGraphicsMode(HANDLE hdc, int32_t mode)
 
 int32_t SetWorldTransform(HANDLE hdc, const XFORM *xform)
 {
-    STATE *d = state(hdc);
     /* As in GDI, the world transform can only be set in the advanced graphics mode. */
-    if (d->mode != GM_ADVANCED)
-        return 0;
-    d->xform = *xform;
-    return 1;
+    return state(hdc)->mode == GM_ADVANCED;
 }
 
 HANDLE SelectObject(HANDLE hdc, HANDLE object)
