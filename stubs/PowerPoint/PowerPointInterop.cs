@@ -11,7 +11,6 @@ namespace Microsoft.Office.Core
 
     public enum MsoShapeType
     {
-        msoShapeTypeMixed = -2,
         msoAutoShape = 1,
         msoCallout = 2,
         msoChart = 3,
@@ -46,7 +45,6 @@ namespace Microsoft.Office.Core
 
     public enum MsoLineDashStyle
     {
-        msoLineDashStyleMixed = -2,
         msoLineSolid = 1,
         msoLineSquareDot = 2,
         msoLineRoundDot = 3,
@@ -63,7 +61,6 @@ namespace Microsoft.Office.Core
 
     public enum MsoReflectionType
     {
-        msoReflectionTypeMixed = -2,
         msoReflectionTypeNone = 0,
     }
 }
