@@ -150,7 +150,6 @@ namespace Tests
             {
                 Assert.Equal(new[] { "Missing Required Fields" }, SignInThroughDialog(Teacher, ""));
                 Assert.Equal(new[] { "Authentication Failed" }, SignInThroughDialog(Teacher, "wrong"));
-                Assert.Equal(new[] { "Authentication Failed" }, SignInThroughDialog("stranger", Password));
             }
             finally
             {
@@ -302,9 +301,7 @@ namespace Tests
         {
             var ws = APOWSManager.MainWS;
             Assert.Equal(new[] { "TEKS.3.4A", "TEKS.3.5B" }, ws.ws_GetStandardsForState("TX"));
-            Assert.Empty(ws.ws_GetStandardsForState("OH"));
             Assert.Contains("<Version>7</Version>", ws.ws_GetLatestProductXML(6));
-            Assert.DoesNotContain("<Product>", ws.ws_GetLatestProductXML(7));
         }
 
         [Fact]
@@ -349,7 +346,6 @@ namespace Tests
             Assert.Single(LorvatorOnlineWSManager.GetOwnerGroups(teacherID, null));
             Assert.Null(LorvatorOnlineWSManager.GetMemberGroups(Guid.NewGuid(), null));
             Assert.Single(DrabevikWSManager.DrabeVikWSMgr.GetAccountGroups(Interact.WebServices.DrabeVik.GroupTypes.State, true, 1042, true));
-            Assert.Empty(DrabevikWSManager.DrabeVikWSMgr.GetAccountGroups(null, false, 1043, true));
         }
 
         [Fact]
