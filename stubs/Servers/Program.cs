@@ -1,6 +1,6 @@
 // Stand-in: one program for the servers the parts talk to (the amplifier of 002, the online services of 001 and the
 // licence server of 006), on 127.0.0.1 only.
-// Usage: Servers.exe <amplifier|licence|online> <port> [online seed file]
+// Usage: Servers.exe <amplifier|licence|online> <port>
 using System;
 
 namespace Stubs.Servers
@@ -11,7 +11,7 @@ namespace Stubs.Servers
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: Servers.exe <amplifier|licence|online> <port> [online seed file]");
+                Console.Error.WriteLine("usage: Servers.exe <amplifier|licence|online> <port>");
                 return 2;
             }
             int port = int.Parse(args[1]);
@@ -19,7 +19,7 @@ namespace Stubs.Servers
             {
                 case "amplifier": Amplifier.Run(port); return 0;
                 case "licence": Licence.Run(port); return 0;
-                case "online": Online.Run(port, args.Length > 2 ? args[2] : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "online.xml")); return 0;
+                case "online": Online.Run(port, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "online.xml")); return 0;
             }
             Console.Error.WriteLine("unknown server: " + args[0]);
             return 2;
