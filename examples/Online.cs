@@ -124,6 +124,15 @@ namespace Examples
             string link = Helpers.GetAPIRequestURL("Portal");
             Console.WriteLine("{0} (reachable: {1})", link, Helpers.CheckForInternetConnection(link));
 
+            Console.WriteLine("== forgot password (frmForgotPassword)");
+            using (var forgot = new frmForgotPassword())
+            {
+                forgot.Show();
+                forgot.Controls.Find("txtUsername", true)[0].Text = username;
+                ((Button)forgot.Controls.Find("btnSend", true)[0]).PerformClick();
+                Console.WriteLine("{0}: {1}", username, forgot.Controls.Find("lblResult", true)[0].Text);
+            }
+
             Console.WriteLine("== sign-out");
             Helpers.DisconnectOnlineUser();
             Console.WriteLine("signed in: {0}, disconnect event: {1}", APOWSManager.IsAuthenticated, disconnected);

@@ -361,6 +361,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ForgotPasswordSendsTheKnownUsersPassword()
+        {
+            using (var form = new frmForgotPassword())
+            {
+                form.Show();
+                Find<TextBox>(form, "txtUsername").Text = Teacher;
+                Find<Button>(form, "btnSend").PerformClick();
+                Assert.Equal("Your password has been sent to your e-mail address.", Find<Label>(form, "lblResult").Text);
+                Find<TextBox>(form, "txtUsername").Text = "nobody";
+                Find<Button>(form, "btnSend").PerformClick();
+                Assert.Equal("Your password could not be sent.", Find<Label>(form, "lblResult").Text);
+            }
+        }
+
+        [Fact]
         public void ProxySettingSurvivesAReload()
         {
             int setting = Helpers.Proxy.GetProxySetting();

@@ -86,6 +86,9 @@ namespace Stubs.Servers
                 { "GetAccontGroups", c => Groups("Member", (string)Where("OnlineAccount", "AccountID", c["accountID"]).FirstOrDefault()?.Element("OnlineID"), c["type"]) },
                 { "GetMemberGroups", c => Groups("Member", c[0], c[1]) },
                 { "GetOwnerGroups", c => Groups("Owner", c[0], c[1]) },
+                // DrabeVik: a forgotten password is found by username, and its e-mail is queued when the client sends it back
+                { "RetrieveForgottenPassword", c => Where("OnlineAccount", "Username", c[0]).Select(a => As("PasswordRetrievalResult", a, "Username", "Username")).FirstOrDefault() },
+                { "SubmitPasswordRetrievalEmailToTaskQueue", c => c[0] != null && Add(Record("PasswordRetrievalEmail", c.Args[0]), "EmailID") != null },
 
                 // Activity library
                 { "AddUserRating", c => Add(new XElement("UserRating", new XElement("RatingID"), new XElement("ActivityID", c[0]), new XElement("Rating", c[1]), new XElement("Comment", c[2])), "RatingID") },
