@@ -64,7 +64,7 @@ namespace Examples
 
             Console.WriteLine("== classes");
             var classes = ws.ws_GetTeacherClassesV2(account.OnlineID);
-            Console.WriteLine("teacher's classes: {0}", classes.Count);
+            Console.WriteLine("teacher's classes: {0}", classes?.Count ?? 0);
             string classID = "b2c3d4e5-f607-4819-8a2b-3c4d5e6f7001"; // the seeded class of stubs/Servers/online.xml
             var participants = ws.ws_GetStudentList(classID);
             string qpl = Path.Combine(Path.GetTempPath(), "online-class.qpl");
