@@ -233,6 +233,7 @@ namespace Interact.WebServices
                 // HandleWebServiceException forces it at once by setting the counter to 11.
                 if (secCount >= secCountMax || !IsNetworkEstablished)
                 {
+                    secCount = 0;
                     if (onlineWS != null)
                     {
                         // The old proxy is disposed before it is replaced, so no caller should
@@ -1694,8 +1695,8 @@ namespace Interact.WebServices
 
         /// <summary>
         /// Marks the session as failed and forces an immediate rebuild by pushing the tick counter
-        /// past secCountMax. The rebuild runs inside the caller's catch block, so an exception
-        /// thrown by it, such as a missing URL or a failed sign-in, escapes the ws_ method.
+        /// past secCountMax. The rebuild runs inside the caller's catch block, and an exception
+        /// thrown by it, such as a missing URL or a failed sign-in, is written to the trace output.
         /// </summary>
         private void HandleWebServiceException(Exception ex)
         {
@@ -1704,9 +1705,16 @@ namespace Interact.WebServices
             // a second time for this failure.
             IsAuthenticated = false; //if true were about to be kicked out
             // secCountMax + 1 = 11, which meets the >= 10 test in InitializeWebService, so the
-            // proxy is rebuilt on this call and again on the next one.
+            // proxy is rebuilt on this call.
             secCount = secCountMax + 1;
-            InitializeWebService();
+            try
+            {
+                InitializeWebService();
+            }
+            catch (Exception rebuildEx)
+            {
+                Trace.WriteLine(rebuildEx.ToString());
+            }
             Trace.WriteLine(ex.ToString());
         }
         #endregion
