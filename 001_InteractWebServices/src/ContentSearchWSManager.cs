@@ -16,14 +16,15 @@ namespace Interact.WebServices
 			{
 				if (ws == null)
 				{
-					ws = new Interact.WebServices.ContentSearch.LorvatorOnlineContent();
+					Interact.WebServices.ContentSearch.LorvatorOnlineContent client = new Interact.WebServices.ContentSearch.LorvatorOnlineContent();
 					//Read Config file to get urls
 					ConnectSettings cs = ConnectSettings.FromDefaultFile();
 					if (String.IsNullOrEmpty(cs.MediaSearchURL))
 					{
 						throw new System.Exception("Missing MediaSearchURL setting from config file");
 					}
-					ws.Url = cs.MediaSearchURL;
+					client.Url = cs.MediaSearchURL;
+					ws = client;
 				}
 				return ws;
 			}
