@@ -30,7 +30,7 @@ namespace Interact.WebServices
                 if (drabevikWSMgr == null)
                 {
 
-                    drabevikWSMgr = new DrabevikWSManager();
+                    DrabevikWSManager mgr = new DrabevikWSManager();
 
                     ConnectSettings c = ConnectSettings.FromDefaultFile();
 
@@ -41,12 +41,13 @@ namespace Interact.WebServices
                         throw new Exception("Missing DrabeVikURL setting from config file");
                     }
 
-                    drabevikWSMgr.ws = new DrabeVik.LorvatorOnline();
-                    drabevikWSMgr.ws.Url = c.DrabeVikURL;
+                    mgr.ws = new DrabeVik.LorvatorOnline();
+                    mgr.ws.Url = c.DrabeVikURL;
                     // The proxy keeps cookies only when it has a container, so session cookies
                     // carry across calls made through this shared instance.
-                    drabevikWSMgr.ws.CookieContainer = new CookieContainer();
-                    drabevikWSMgr.ws.Proxy = Helpers.SetupWebProxy();
+                    mgr.ws.CookieContainer = new CookieContainer();
+                    mgr.ws.Proxy = Helpers.SetupWebProxy();
+                    drabevikWSMgr = mgr;
 
                 }
                 return drabevikWSMgr;
