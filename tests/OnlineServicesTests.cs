@@ -200,17 +200,27 @@ namespace Tests
         [Fact]
         public void DistrictDialogStoresTheChosenStateAndDistrict()
         {
+            bool switched = false, continueAfterSwitch = true;
             Drive(() => { using (var dialog = new GetDistrictInfo()) dialog.ShowDialog(); }, form =>
             {
                 var states = form.Controls.Find("cmbStates", true).OfType<ComboBox>().FirstOrDefault();
                 if (states == null || states.Items.Count == 0) return;
                 var districts = Find<ComboBox>(form, "cmbDistricts");
-                if (states.Text != "Texas") states.SelectedIndex = states.FindStringExact("Texas");
+                // A district chosen in another state first: the switch to Texas leaves Continue off.
+                if (!switched && districts.Text == "Miami Valley Schools")
+                {
+                    switched = true;
+                    states.SelectedIndex = states.FindStringExact("Texas");
+                    continueAfterSwitch = Find<Button>(form, "btnContinue").Enabled;
+                }
+                else if (!switched && states.Text != "Ohio") states.SelectedIndex = states.FindStringExact("Ohio");
+                else if (!switched) districts.SelectedIndex = districts.FindStringExact("Miami Valley Schools");
                 else if (districts.Text != "Travis County ISD") districts.SelectedIndex = districts.FindStringExact("Travis County ISD");
                 else Find<Button>(form, "btnContinue").PerformClick();
             });
             // The dialog leaves its own service credentials stored, as the panels that open it know; back to the start's.
             APOWSManager.MainWS.InitializeWebService("MSClient", "MSPassword");
+            Assert.False(continueAfterSwitch);
             Assert.Equal(travisID, GlobalDataManager.DistrictOnlineID);
             Assert.Equal("Travis County ISD", GlobalDataManager.DistrictName);
             Assert.Equal(texasID, GlobalDataManager.StateID);

@@ -194,6 +194,7 @@ namespace Interact.WebServices
                         this.cmbDistricts.DisplayMember = "DistrictName";
                         this.cmbDistricts.ValueMember = "DistrictID";
                         this.cmbDistricts.SelectedIndex = 0; //load the instruction
+                        this.btnContinue.Enabled = false;
                         this.cmbDistricts.SelectedIndexChanged += new EventHandler(cmbDistricts_SelectedIndexChanged);
                     }
                 }
