@@ -157,6 +157,31 @@ namespace Tests
             }
             Assert.False(raised);
             Assert.False(APOWSManager.IsAuthenticated);
+
+            // A stored password that the service refuses at auto-login falls back to the dialog.
+            bool dialogShown = false;
+            string username = GlobalDataManager.OnlineUsername, password = GlobalDataManager.OnlinePassword;
+            GlobalDataManager.AutoLogin = true;
+            GlobalDataManager.OnlineUsername = Teacher;
+            GlobalDataManager.OnlinePassword = "wrong";
+            try
+            {
+                Drive(() => Helpers.ShowAuthenticationDialog(null, null), form =>
+                {
+                    if (form is Interact.WebServices.Authentication_V2.frmAuthenticationV2)
+                    {
+                        dialogShown = true;
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                GlobalDataManager.AutoLogin = false;
+                GlobalDataManager.OnlineUsername = username;
+                GlobalDataManager.OnlinePassword = password;
+            }
+            Assert.True(dialogShown);
         }
 
         [Fact]

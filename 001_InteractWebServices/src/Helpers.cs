@@ -204,6 +204,10 @@ namespace Interact.WebServices
                     MessageBox.Show("Could not connect to Lorvator Online. Check your network connections.", "Lorvator Connect", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
+                else if (!authInfo.Authenticated)
+                {
+                    ShowAuthenticationDialogWithoutAutlogin(owner, location, registrationURL);
+                }
             }
             else
             {
@@ -324,8 +328,8 @@ namespace Interact.WebServices
                         sbQPL.Append("<Participant>");
                         sbQPL.AppendFormat("<RemoteID>{0}</RemoteID>", i.ToString());
                         sbQPL.AppendFormat("<ParticipantID>{0}</ParticipantID>", p.ParticipantID);
-                        sbQPL.AppendFormat("<FirstName>{0}</FirstName>", p.FirstName);
-                        sbQPL.AppendFormat("<LastName>{0}</LastName>", p.LastName);
+                        sbQPL.AppendFormat("<FirstName>{0}</FirstName>", System.Security.SecurityElement.Escape(p.FirstName));
+                        sbQPL.AppendFormat("<LastName>{0}</LastName>", System.Security.SecurityElement.Escape(p.LastName));
                         sbQPL.AppendFormat("<OnlineID>{0}</OnlineID>", p.SystemID);
                         sbQPL.Append("</Participant>");
                         i++;
