@@ -50,8 +50,18 @@ namespace Garlanix.Shared.Win32
 		/// <summary>
 		/// wParam carries the array length and the int array goes as lParam.
 		/// </summary>
-		[DllImport("user32.dll", CharSet=System.Runtime.InteropServices.CharSet.Ansi)]
-		public static extern IntPtr SendMessage(IntPtr hWnd, int msg, int len, ref int[] order);
+		public static IntPtr SendMessage(IntPtr hWnd, int msg, int len, ref int[] order)
+		{
+			GCHandle handle = GCHandle.Alloc(order, GCHandleType.Pinned);
+			try
+			{
+				return SendMessage(hWnd, msg, (IntPtr)len, handle.AddrOfPinnedObject());
+			}
+			finally
+			{
+				handle.Free();
+			}
+		}
 
 		/// <summary>
 		/// Bound to the ANSI entry point by name. Every argument is an IntPtr, so no string
