@@ -211,6 +211,11 @@ namespace Garlanix.ToolbarLib
 			}
 			set
 			{
+				if (m_ImageIndex != value)
+				{
+					m_Image = null;
+					this.Invalidate();
+				}
 				m_ImageIndex = value;
 				try
 				{
@@ -981,9 +986,9 @@ namespace Garlanix.ToolbarLib
 
 				if ((this.ToolBar != null) && (this.ToolBar.ImageList != null) && ((this.ImageIndex >= 0) && (m_ImageIndex < this.ToolBar.ImageList.Images.Count)))
 				{
-					// The image is taken from the list once and cached. Later changes to
-					// ImageIndex or to the image list do not replace an image that is already
-					// cached.
+					// The image is taken from the list once and cached. A change of ImageIndex
+					// clears the cache; later changes to the image list do not replace an image
+					// that is already cached.
 					if (m_Image == null)
 					{
 						m_Image = this.ToolBar.ImageList.Images[this.ImageIndex];
