@@ -846,8 +846,8 @@ namespace Garlanix.ToolbarLib
     #region "SaveLayout"
     /// <summary>
     /// Only hidden buttons are written, and LoadLayout relies on this by showing every button
-    /// first. Double quotes are swapped for single quotes. Attribute values are escaped by the XML
-    /// writer and stay parseable, but a title containing a double quote changes text.
+    /// first. Double quotes are swapped for single quotes, and apostrophes in attribute values
+    /// are written as entities, so the result stays parseable and titles keep their text.
     /// </summary>
     private string SaveLayout()
     {
@@ -881,7 +881,7 @@ namespace Garlanix.ToolbarLib
       }
 
       result = document.OuterXml;
-      result = result.Replace("\"", "'");
+      result = result.Replace("'", "&apos;").Replace("\"", "'");
 
       return ( result );
     }
