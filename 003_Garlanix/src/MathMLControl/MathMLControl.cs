@@ -351,6 +351,7 @@ namespace MathMLControl
 				}
 
 				val = xmlDoc.OuterXml;
+				val = val.Replace("'", "&apos;");
 				// Every double quote in the output becomes a single quote, including any inside
 				// toolbar names, texts or tooltips. XmlDocument accepts single-quoted attributes,
 				// so the setter can read this string back.
@@ -1379,22 +1380,22 @@ namespace Garlanix.Menu
 			try
 			{
 				// ---
-				Rectangle checkboxStripeRectangle = new Rectangle(e.ClipRectangle.X, e.ClipRectangle.Y, CheckBoxStripe, e.ClipRectangle.Height);
+				Rectangle checkboxStripeRectangle = new Rectangle(this.ClientRectangle.X, this.ClientRectangle.Y, CheckBoxStripe, this.ClientRectangle.Height);
 				// Paint order matters: stripes, then the hover fill over the whole item, then
 				// text, check mark and icon on top.
 				Brush checkboxStripeBrush = new LinearGradientBrush(checkboxStripeRectangle, this.m_ContextMenu.Renderer.BackColor_LightLight, this.m_ContextMenu.Renderer.BackColor_Light, (float)0.00, false);
 				e.Graphics.FillRectangle(checkboxStripeBrush, checkboxStripeRectangle);
 			
 				// ---
-				Rectangle iconStripeRectangle = new Rectangle(e.ClipRectangle.X + CheckBoxStripe, e.ClipRectangle.Y, this.m_ContextMenu.IconWidth, e.ClipRectangle.Height);
+				Rectangle iconStripeRectangle = new Rectangle(this.ClientRectangle.X + CheckBoxStripe, this.ClientRectangle.Y, this.m_ContextMenu.IconWidth, this.ClientRectangle.Height);
 				Brush iconStripeBrush = new SolidBrush(this.m_ContextMenu.Renderer.BackColor_Light);
 				e.Graphics.FillRectangle(iconStripeBrush, iconStripeRectangle);
 			
 				// ---
 				if(m_Selected == true)
 				{
-					e.Graphics.FillRectangle(this.m_ContextMenu.Renderer.Button_BackBrush_Hover, e.ClipRectangle);
-					e.Graphics.DrawRectangle(this.m_ContextMenu.Renderer.Button_BorderPen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
+					e.Graphics.FillRectangle(this.m_ContextMenu.Renderer.Button_BackBrush_Hover, this.ClientRectangle);
+					e.Graphics.DrawRectangle(this.m_ContextMenu.Renderer.Button_BorderPen, this.ClientRectangle.X, this.ClientRectangle.Y, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
 				}
 			
 				// ---
@@ -1403,16 +1404,16 @@ namespace Garlanix.Menu
 				m_TextWidth = Convert.ToInt32(size.Width);
 
 				int y = 0;
-				if(m_TextHeight < e.ClipRectangle.Height)
+				if(m_TextHeight < this.ClientRectangle.Height)
 				{
 					// Centers the text vertically by integer division. For a 24-pixel item and a
 					// 15-pixel text height, y = 4.
-					y = (e.ClipRectangle.Height - m_TextHeight) / 2;
+					y = (this.ClientRectangle.Height - m_TextHeight) / 2;
 				}
 			
 				// Text begins after the check stripe, the icon column and a 5-pixel gap. For
 				// Height 24 and IconWidth 20, x = 49.
-				Rectangle stringRectangle = new Rectangle(CheckBoxStripe + this.m_ContextMenu.IconWidth + 5, y, e.ClipRectangle.Width - CheckBoxStripe, e.ClipRectangle.Height);
+				Rectangle stringRectangle = new Rectangle(CheckBoxStripe + this.m_ContextMenu.IconWidth + 5, y, this.ClientRectangle.Width - CheckBoxStripe, this.ClientRectangle.Height);
 				e.Graphics.DrawString(this.m_Text, SystemInformation.MenuFont, new SolidBrush(System.Drawing.SystemColors.MenuText), stringRectangle, StringFormat.GenericTypographic);
 
 				// --- CheckedItem icon
@@ -1505,7 +1506,7 @@ namespace Garlanix.Menu
 					
 						try
 						{
-							imageLocation_Y = (e.ClipRectangle.Height - m_Image.Height) / 2;
+							imageLocation_Y = (this.ClientRectangle.Height - m_Image.Height) / 2;
 						}
 						catch
 						{

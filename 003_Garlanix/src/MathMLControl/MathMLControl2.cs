@@ -2048,7 +2048,7 @@ namespace MathMLControl
 				_sXml = _xml.OuterXml;
 				// Double quotes become single quotes, so the string can be embedded in
 				// designer-generated code as a string literal.
-				_sXml = _sXml.Replace("\"","'");
+				_sXml = _sXml.Replace("'", "&apos;").Replace("\"","'");
 			}
 			catch
 			{
@@ -2140,7 +2140,7 @@ namespace MathMLControl
 					}	// Next Toolbar
 				}
 				_sXml = _xml.OuterXml;
-				_sXml = _sXml.Replace("\"","'");
+				_sXml = _sXml.Replace("'", "&apos;").Replace("\"","'");
 			}
 			catch
 			{
