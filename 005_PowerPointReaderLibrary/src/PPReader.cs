@@ -1011,8 +1011,7 @@ namespace PowerPointReaderLibrary
         {
 
             bool checkForEquation = false;
-            // Accessing TextFrame on shapes that have no text frame may throw through COM.
-            if (shape.TextFrame.HasText == Microsoft.Office.Core.MsoTriState.msoTrue)
+            if (shape.HasTextFrame == Microsoft.Office.Core.MsoTriState.msoTrue && shape.TextFrame.HasText == Microsoft.Office.Core.MsoTriState.msoTrue)
             {
                 foreach (var input in shape.TextFrame.TextRange)
                 {

@@ -62,7 +62,7 @@ namespace PowerPointReaderLibrary.InkObjects
                     shape.Rotation = 0.0f;
                 }
 
-                bool cropToShape = isEquation || shape.TextFrame.HasText == MsoTriState.msoTrue;
+                bool cropToShape = isEquation || (shape.HasTextFrame == MsoTriState.msoTrue && shape.TextFrame.HasText == MsoTriState.msoTrue);
 
                 img.ExportShapeToImageFile(shape, tempFolderPath, cropToShape);
 
@@ -100,9 +100,9 @@ namespace PowerPointReaderLibrary.InkObjects
 
                         // Scales position and size by the ratio of the first export bounds to the
                         // bare bounds; e.g. bounds of 200 against 100 double the value. A zero
-                        // bare bound gives infinity or NaN.
-                        img.Top *= img.MetaBounds.Top / nost.Top;
-                        img.Left *= img.MetaBounds.Left / nost.Left;
+                        // bare top or left leaves that value unscaled.
+                        if (nost.Top != 0) img.Top *= img.MetaBounds.Top / nost.Top;
+                        if (nost.Left != 0) img.Left *= img.MetaBounds.Left / nost.Left;
                         img.Height *= img.MetaBounds.Height / nost.Height;
                         img.Width *= img.MetaBounds.Width / nost.Width;
                     }
