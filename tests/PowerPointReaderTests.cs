@@ -166,14 +166,12 @@ namespace Tests
             var ink = Convert(WriteDeck(
                 // a linked picture has no local file: it is left out
                 "ppt/slides/slide1.xml", "<a:blip r:embed=\"rId2\"/>", "<a:blip r:link=\"rId2\"/>",
-                // a sound linked outside the package: the media object stays, without its file
+                // a sound linked outside the package: the media object is left out too
                 "ppt/slides/_rels/slide2.xml.rels", "Id=\"rId3\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/audio\" Target=\"../media/chime.wav\"",
                 "Id=\"rId3\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/audio\" Target=\"file:///missing/gone.wav\" TargetMode=\"External\""));
             XElement objects = Objects(ink);
             Assert.Equal(new[] { "TEXT", "RECTANGLE", "ELLIPSE", "LINE" }, Layer(objects, 0).Select(e => e.Name.LocalName));
-            XElement media = Layer(objects, 1).Last();
-            Assert.Equal("MULTIMEDIA", media.Name.LocalName);
-            Assert.False(ink.ContainsKey((string)media.Attribute("FILE")));
+            Assert.DoesNotContain(Layer(objects, 1), e => e.Name.LocalName == "MULTIMEDIA");
         }
 
         [Fact]

@@ -44,8 +44,6 @@ namespace PowerPointReaderLibrary.InkObjects
         {
             InkXMLWriter inkWriter = writer as InkXMLWriter;
 
-            writer.WriteStartElement("MULTIMEDIA");
-
             int theFileNumber = GetNextFileNumber();
             // An extension-less source yields a name with no extension.
             string extension = Path.GetExtension(this.ImageFilePath);
@@ -56,8 +54,13 @@ namespace PowerPointReaderLibrary.InkObjects
             {
                 File.Copy(this.ImageFilePath, filePath, true);
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                // A media file that cannot be copied is left out of the output.
+                return;
+            }
 
+            writer.WriteStartElement("MULTIMEDIA");
             writer.WriteAttributeString("FILE", fileName);
             
             writer.WriteAttributeString("X", Left.ToString());
