@@ -39,12 +39,12 @@ namespace PowerPointReaderLibrary
 
             foreach(InkTextRun textRun in textRuns)
             {
-                richTextBox.SelectionBullet = textRun.IsBulletList;
                 richTextBox.Select(pos, pos);
                 richTextBox.AppendText(textRun.Text);
                 // Select the text just appended so the Selection properties below apply to this
                 // run only.
                 richTextBox.Select(pos, textRun.Text.Length);
+                richTextBox.SelectionBullet = textRun.IsBulletList;
                 // Reset to Left first so a previous run's alignment does not carry over. Values
                 // other than 2 and 4 stay left.
                 richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -160,9 +160,9 @@ namespace PowerPointReaderLibrary
                 Color color = Color.FromArgb(r, g, b);
                 richTextBox.SelectionColor = color;
                 
-                // Moves pos to the start of the next run, assuming AppendText adds exactly
-                // Text.Length characters.
-                pos += textRun.Text.Length;
+                // Moves pos to the start of the next run, using the length the control actually
+                // stores.
+                pos = richTextBox.TextLength;
             }
 
             RTFAsciiData = richTextBox.Rtf;
