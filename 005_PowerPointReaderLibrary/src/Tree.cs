@@ -14,8 +14,7 @@ namespace PowerPointReaderLibrary
         public void VisitAllNodes(INodeVisitor<T> visitor) { Visit(Root, visitor); }
 
         /// <summary>
-        /// Visits the given node, then each direct child once; grandchildren are not reached from
-        /// here.
+        /// Visits the given node, then each of its children and their descendants in turn.
         /// </summary>
         private void Visit(T node, INodeVisitor<T> visitor)
         {
@@ -26,7 +25,7 @@ namespace PowerPointReaderLibrary
                 {
                     // The cast throws if a child is not of type T.
                     T t = (T)n;
-                    visitor.Visit(t);
+                    Visit(t, visitor);
                 }
             }
         }
