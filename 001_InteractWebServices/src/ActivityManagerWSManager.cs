@@ -53,7 +53,7 @@ namespace Interact.WebServices
                 // Timeout is in milliseconds: 600000 ms is 10 minutes per call.
                 onlineWS.Timeout = 600000;
                 #region HTTP proxy
-                onlineWS.Proxy = (IWebProxy)Helpers.SetupWebProxy();
+                onlineWS.Proxy = Helpers.SetupWebProxy();
                 #endregion
                 #region Test Environment
                 // The URL override is applied only when a new proxy is built, so a change to the

@@ -400,7 +400,7 @@ namespace MathMLControl
 		{
 			try
 			{
-				string _prop = "", _value = "", _sColor = "";
+				string _value = "", _sColor = "";
 				int _val = 0;
 				switch(e.Action)
 				{
@@ -2636,7 +2636,7 @@ namespace MathMLControl
             
 			try
 			{
-				_val = (string)((object)e).GetType().GetProperty("FontSize").GetValue((object)e, null);
+				_val = (string)e.GetType().GetProperty("FontSize").GetValue(e, null);
 
 				if(this.m_ToolbarState != enum_Toolbar.none)
 				{
@@ -2706,7 +2706,7 @@ namespace MathMLControl
 			{
 				// Reads the first public property of the args, whatever its name. This depends on
 				// the order that reflection reports.
-				_val = (string)((object)e).GetType().GetProperties()[0].GetValue((object)e, null); ;
+				_val = (string)e.GetType().GetProperties()[0].GetValue(e, null);
 				if(m_ShowInfobox)
 				{
 					m_InfoBox.InfoText1 = _val;
@@ -2728,7 +2728,7 @@ namespace MathMLControl
 			int _p = 0;
 			try
 			{
-				_msg = (string)((object)e).GetType().GetProperty("ErrorMessage").GetValue((object)e, null); ;
+				_msg = (string)e.GetType().GetProperty("ErrorMessage").GetValue(e, null);
 				_msg = _msg.Trim();	
 			}
 			catch
@@ -2736,14 +2736,14 @@ namespace MathMLControl
 			}
 			try
 			{
-				_l = System.Convert.ToInt32(((object)e).GetType().GetProperty("ErrorLine").GetValue((object)e, null)); ;
+				_l = System.Convert.ToInt32(e.GetType().GetProperty("ErrorLine").GetValue(e, null)); ;
 			}
 			catch
 			{
 			}
 			try
 			{
-				_p = System.Convert.ToInt32(((object)e).GetType().GetProperty("ErrorPos").GetValue((object)e, null)); 
+				_p = System.Convert.ToInt32(e.GetType().GetProperty("ErrorPos").GetValue(e, null)); 
 			}
 			catch
 			{
@@ -2799,7 +2799,7 @@ namespace MathMLControl
 			string _val = "";
 			try
 			{
-				_val = (string)((object)e).GetType().GetProperty("Text").GetValue((object)e, null); ;
+				_val = (string)e.GetType().GetProperty("Text").GetValue(e, null);
 			}
 			catch
 			{
@@ -2873,7 +2873,7 @@ namespace MathMLControl
 			try
 			{
 				int _state = 0;
-				_state = System.Convert.ToInt32(((object)e).GetType().GetProperty("SelectionState").GetValue((object)e, null)); 
+				_state = System.Convert.ToInt32(e.GetType().GetProperty("SelectionState").GetValue(e, null)); 
 
 				enum_SelectionState _selState = enum_SelectionState.None;
 

@@ -221,11 +221,6 @@ namespace Garlanix.ToolbarLib
 				{
 					if ((this.IsDesignMode) && (this.ToolBar != null) && (this.ToolBar.ToolBarContainer != null) && (this.ToolBar.ToolBarContainer.LoadComplete == true))
 					{
-						if ((this.ToolBar.ImageList != null) && (m_ImageIndex >= 0))
-						{
-							int a = m_ImageIndex;
-							int b = this.ToolBar.ImageList.Images.Count;
-						}
 						this.Invalidate();
 					}
 				}
