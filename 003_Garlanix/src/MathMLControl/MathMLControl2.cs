@@ -2736,7 +2736,7 @@ namespace MathMLControl
 			}
 			try
 			{
-				_l = System.Convert.ToInt32(e.GetType().GetProperty("ErrorLine").GetValue(e, null)); ;
+				_l = System.Convert.ToInt32(e.GetType().GetProperty("ErrorLine").GetValue(e, null));
 			}
 			catch
 			{
